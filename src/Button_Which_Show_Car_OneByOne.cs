@@ -42,11 +42,11 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour {
         {
             PlayerPrefs.SetInt("Car3", 1);
         }
-        if (PlayerPrefs.GetInt("Points") >= 100000)
+        if (PlayerPrefs.GetFloat("Points") >= 100000)
         {
             PlayerPrefs.SetInt("Car10", 1);
         }
-        if (PlayerPrefs.GetInt("Points") >= 200000)
+        if (PlayerPrefs.GetFloat("Points") >= 200000)
         {
             PlayerPrefs.SetInt("Car6", 1);
         }
@@ -295,7 +295,7 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour {
     public  void AtStart_FocusOnGreaterCar()
     {
         // Checks run in this fixed order, and the last unlocked car wins. For example, Car1, Car5
-        // and Car3 unlocked gives 3, because Car3 is checked after Car5. With nothing unlocked,
+        // and Car3 unlocked gives 5, because Car3 is checked after Car5. With nothing unlocked,
         // CounterForCar keeps its previous value.
         if (PlayerPrefs.GetInt("Car1") == 1)
         {
@@ -331,10 +331,9 @@ public class Button_Which_Show_Car_OneByOne : MonoBehaviour {
 
 
 
-        // Car3 maps to index 3, the same as Car4.
         if (PlayerPrefs.GetInt("Car3") == 1)
         {
-            CounterForCar = 3;
+            CounterForCar = 5;
         }
 
         if (PlayerPrefs.GetInt("Car10") == 1)

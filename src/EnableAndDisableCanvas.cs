@@ -104,6 +104,7 @@ public class EnableAndDisableCanvas : MonoBehaviour
 
     void TurnOffSound()
     {        
+        RCCCarControllerV2.RunSound = false;
     }
 
     // =========================================================================================================================

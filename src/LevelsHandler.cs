@@ -21,10 +21,6 @@ public class LevelsHandler : MonoBehaviour
 
 
 
-        // The key is written as 1 just before it is read, so only the first branch below runs and
-        // Level_Points[0] is the one shown.
-        PlayerPrefs.SetInt("LevelSelected", 1);
-
         if (PlayerPrefs.GetInt("LevelSelected") == 1)
         {
             // Value n shows Level_Points[n - 1]; for example, 3 shows index 2. If the array has

@@ -19,7 +19,7 @@ public class Lock_And_Unlock_Car : MonoBehaviour {
 		// keeps its last value.
 		if (PlayerPrefs.GetInt ("Garage") == 1) {
 			// The CarSelectedIndex to pref key mapping is not sequential: 1 uses Car2, 2 uses
-			// Car7, 3 uses Car4, 4 uses Car5, 5 uses Car6, 6 uses Car10 and 7 uses Car6. A key
+			// Car7, 3 uses Car4, 4 uses Car5, 5 uses Car3, 6 uses Car10 and 7 uses Car6. A key
 			// that was never saved reads as 0, which shows the lock.
 			if (Button_Which_Show_Car_OneByOne.CarSelectedIndex == 1) {
 				if (PlayerPrefs.GetInt ("Car2") == 0) {
@@ -54,7 +54,7 @@ public class Lock_And_Unlock_Car : MonoBehaviour {
 			}
 			
 			else if (Button_Which_Show_Car_OneByOne.CarSelectedIndex == 5) {
-				if (PlayerPrefs.GetInt ("Car6") == 0) {
+				if (PlayerPrefs.GetInt ("Car3") == 0) {
 					transform.GetComponent <GUITexture>().texture = Lock;
 				}
 				else

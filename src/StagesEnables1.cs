@@ -212,8 +212,7 @@ public class StagesEnables1 : MonoBehaviour
                 if (StagesObjects[6].GetComponent<GUITexture>().texture != LookTexture)
                 {
                     ShowStartApp_ADD();                  
-                    // Endless is not written for this stage or the next, so the stored value
-                    // stays.
+                    PlayerPrefs.SetInt("Endless", 0);
                     PlayerPrefs.SetInt("LevelSelected", 7);
                     Invoke("LoadLevel", 0.0f);
                     ChaneOpacity(StagesObjects[6]);
@@ -227,7 +226,7 @@ public class StagesEnables1 : MonoBehaviour
                 if (StagesObjects[7].GetComponent<GUITexture>().texture != LookTexture)
                 {
                     ShowStartApp_ADD();
-                 
+                    PlayerPrefs.SetInt("Endless", 0);
                     PlayerPrefs.SetInt("LevelSelected", 8);
                     Invoke("LoadLevel", 0.0f);
                     ChaneOpacity(StagesObjects[7]);
@@ -238,6 +237,10 @@ public class StagesEnables1 : MonoBehaviour
 
     void ShowStartApp_ADD()
     {
+        if (PlayerPrefs.GetInt("remove_adds") != 1)
+        {
+            AdsManager.Instance.ShowStartApp();
+        }
     }
     /// <summary>
     /// Sets Garage, hides every stage and swaps Disable for Enable before CarSelection loads.
