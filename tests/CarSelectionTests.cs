@@ -6,10 +6,6 @@ public class CarSelectionTests
 	/// <summary>A new player taps stage 1 on the stage screen and arrives in the garage, then types more.</summary>
 	static string ToGarage(params string[] more)
 	{
-		// A new launch: the game's statics start as in a fresh process.
-		Button_Which_Show_Car_OneByOne.CounterForCar = 0;
-		CarInfo.Up = CarInfo.Down = false;
-		GameBillingManagerExample.isInited = false;
 		string output = Play.Run("wait 0.1");
 		// What the stage tap writes before CarSelection loads (until the MainMenu scene lands).
 		PlayerPrefs.SetInt("LevelSelected", 1);

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -11,8 +14,21 @@ public static class Play
 
 	public static string Run(params string[] commands) { return RunIn(NewFolder(), commands); }
 
+	static Dictionary<FieldInfo, object> firstStatics;
+
+	/// <summary>Puts every settable static of the game and its stand-ins back to its value at the first launch, as a new process would have it.</summary>
+	static void FreshStatics()
+	{
+		IEnumerable<FieldInfo> fields = typeof(ButtonScript).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters)
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.Where(f => !f.IsInitOnly && !f.IsLiteral);
+		if (firstStatics == null) firstStatics = fields.ToDictionary(f => f, f => f.GetValue(null));
+		foreach (KeyValuePair<FieldInfo, object> f in firstStatics) f.Key.SetValue(null, f.Value);
+	}
+
 	public static string RunIn(string folder, params string[] commands)
 	{
+		FreshStatics();
 		StringWriter output = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(output);
