@@ -1,0 +1,107 @@
+using System.Text.RegularExpressions;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class MainMenuTests
+{
+	static int Count(string output, string line) { return Regex.Matches(output, "^" + Regex.Escape(line) + "\r?$", RegexOptions.Multiline).Count; }
+
+	static bool Shown(string name) { return GameObject.Find(name) != null; }
+
+	[Fact]
+	public void LoadingPanelFillsWithGearShiftsAsksOneInterstitialAndOpensTheMenu()
+	{
+		string output = Play.Run("wait 8", "show");
+		Assert.Contains("LoadingPanel", output);
+		Assert.False(Shown("MainPanel"));
+		output += Play.More("wait 3", "show");
+		Assert.Equal(3, Count(output, "Sound: GearShift"));
+		Assert.Equal(1, Count(output, "Sound: Engine"));
+		Assert.Equal(1, Count(output, "AdsManager: ShowInterstitial"));
+		Assert.False(Shown("LoadingPanel"));
+		Assert.True(Shown("MainPanel"));
+	}
+
+	[Fact]
+	public void MainMenuOpensModesKeepsEndlessLockedAndShowsTheScore()
+	{
+		string output = Play.Run("wait 11", "click PlayButton", "click EndlessButton1", "tap EndlessLock", "click RateUsButton", "show");
+		Assert.True(Shown("ModePanel"));
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.Contains("EndlessButton1: image Lock", output);
+		Assert.Contains("EndlessLock: texture Lock", output);
+		Assert.Contains("TotalCoins: text \"Score: 0\"", output);
+		Assert.Contains("Text: text \"Traffic Racer\" size 57", output);
+		Assert.Contains("OpenURL: https://play.google.com/store/apps/details?id=com.example.truckgame", output);
+		Assert.True(GameObject.Find("PlayButton").GetComponent<Animator>().enabled);
+		Play.More("click ShopButton");
+		Assert.Equal("CarSelection", Application.loadedLevelName);
+		Assert.Equal(0, PlayerPrefs.GetInt("Garage", -1));
+	}
+
+	[Fact]
+	public void NextOpensTheLevelSelectAndItsBackButtonReturnsToTheMainPanel()
+	{
+		Play.Run("wait 11", "click PlayButton", "click SnowButton", "click NextButton");
+		Assert.False(Shown("Canvas"));
+		Assert.True(Shown("SelectLevelPanel"));
+		string output = Play.More("tap BackButton");
+		Assert.Contains("AdsManager: ShowStartApp", output);
+		Assert.True(Shown("MainPanel"));
+		Assert.False(Shown("LoadingPanel"));
+		Assert.False(Shown("SelectLevelPanel"));
+	}
+
+	[Fact]
+	public void ReturningFromTheGarageOpensTheLevelSelectAtOnce()
+	{
+		BackButtonAccordingToScene.EnableSelectLevel = true;
+		Play.Run("wait 0.1");
+		Assert.False(Shown("Canvas"));
+		Assert.True(Shown("Stage1"));
+		Assert.False(BackButtonAccordingToScene.EnableSelectLevel);
+	}
+
+	[Fact]
+	public void StageOneStartsTheGarageStageTwoIsLockedAndEscapeReloadsTheMenu()
+	{
+		string output = Play.Run("wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage2", "show");
+		Assert.Contains("Stage1: texture Stage1", output);
+		Assert.Contains("Stage2: texture Lock", output);
+		Assert.True(GameObject.Find("Stage1").GetComponent<Animator>().enabled);
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.Equal(0, PlayerPrefs.GetInt("LevelSelected"));
+		GUITexture stage1 = GameObject.Find("Stage1").GetComponent<GUITexture>();
+		Play.More("tap Stage1");
+		Assert.Equal(0.4f, stage1.color.a, 3);
+		Assert.Equal("CarSelection", Application.loadedLevelName);
+		Assert.Equal(1, PlayerPrefs.GetInt("LevelSelected"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Endless", -1));
+		Assert.Equal(1, PlayerPrefs.GetInt("Garage"));
+
+		Play.Run("wait 11", "click PlayButton", "click SnowButton", "click NextButton", "press Escape", "wait 0.1");
+		Assert.Equal("MainMenu", Application.loadedLevelName);
+		Assert.True(Shown("LoadingPanel"));
+	}
+
+	// WhichLevel1 is written by the Level scene's EndingPoint; until that scene is built, the test writes it (a last resort).
+	[Fact]
+	public void FiveLevelsDoneUnlockEndlessAndTheStagesUpToSix()
+	{
+		string folder = Play.NewFolder();
+		Application.persistentDataPath = folder;
+		PlayerPrefs.SetInt("WhichLevel1", 5);
+		PlayerPrefs.Save();
+		string output = Play.RunIn(folder, "wait 11", "click PlayButton", "show");
+		Assert.Contains("EndlessButton1: image Endless", output);
+		Assert.Contains("EndlessLock: texture Endless", output);
+		output = Play.More("click SnowButton", "click NextButton", "show");
+		Assert.Contains("Stage6: texture Stage6", output);
+		Assert.Contains("Stage7: texture Lock", output);
+		Assert.True(GameObject.Find("Stage6").GetComponent<Animator>().enabled);
+		Play.RunIn(folder, "wait 11", "click PlayButton", "click EndlessButton1");
+		Assert.Equal("CarSelection", Application.loadedLevelName);
+		Assert.Equal(1, PlayerPrefs.GetInt("Endless"));
+	}
+}
