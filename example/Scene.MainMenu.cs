@@ -68,7 +68,7 @@ public static partial class Scenes
 		coins.AddComponent<Text>();
 		coins.AddComponent<TotalCoins>();
 		GameObject title = Host.Obj("Text", mainPanel);
-		title.AddComponent<GUIText>().text = "Traffic Racer";
+		title.AddComponent<GUIText>().text = "Main Menu";
 		title.AddComponent<GUITextSize>();
 		Host.Button("SnowButton", menu.SnowButton, mode);
 		Host.Button("HillButton", menu.HillButton, mode);

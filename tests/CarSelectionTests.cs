@@ -3,25 +3,13 @@ using Xunit;
 
 public class CarSelectionTests
 {
-	/// <summary>A new player taps stage 1 on the stage screen and arrives in the garage, then types more.</summary>
-	static string ToGarage(params string[] more)
-	{
-		string output = Play.Run("wait 0.1");
-		// What the stage tap writes before CarSelection loads (until the MainMenu scene lands).
-		PlayerPrefs.SetInt("LevelSelected", 1);
-		PlayerPrefs.SetInt("Endless", 0);
-		PlayerPrefs.SetInt("Garage", 1);
-		Engine.LoadScene("CarSelection");
-		return output + Play.More(more);
-	}
-
 	static Transform Find(string name) { return GameObject.Find(name).transform; }
 	static float Fill(string bar) { return GameObject.Find(bar).GetComponent<UnityEngine.UI.Image>().fillAmount; }
 
 	[Fact]
 	public void GarageStepsThroughTheCarsWithLockBarsAndCamera()
 	{
-		ToGarage("wait 1");
+		Play.ToGarage("wait 1");
 		Assert.Equal(0, Button_Which_Show_Car_OneByOne.CounterForCar);
 		Assert.Null(GameObject.Find("Lock").GetComponent<GUITexture>().texture);
 
@@ -43,14 +31,15 @@ public class CarSelectionTests
 	[Fact]
 	public void SelectOnALockedCarTellsHowToUnlockAndBuyAsksBillingAndReloads()
 	{
-		ToGarage("click NextButton", "click SelectButton");
+		Play.ToGarage("click NextButton", "click SelectButton");
 		Assert.Equal("CarSelection", Application.loadedLevelName);
 		Assert.Equal("Unlock at Level 2", GameObject.Find("LockText").GetComponent<GUIText>().text);
 
 		// Billing not woken (the stage tap never wakes it): Buy does nothing.
 		Assert.DoesNotContain("purchase", Play.More("click BuyButton", "wait 0.1"));
-		// Woken earlier in the session (Shop or RemoveAdds on the main menu): the purchase is asked, unpaid, and the scene reloads.
-		GameBillingManagerExample.isInited = true;
+		// Woken by the Shop's garage earlier in the run: the purchase is asked, unpaid, and the scene reloads.
+		// (The Shop's garage opens on car 8, and a garage with no owned car keeps the car it showed last.)
+		Play.Run("wait 11", "click ShopButton", "click BackButton", "tap Stage1", "click NextButton", "click NextButton");
 		string output = Play.More("click BuyButton", "wait 0.1");
 		Assert.Contains("GameBillingManagerExample: purchase car_2 (unpaid)", output);
 		Assert.Null(GameObject.Find("LockText"));
@@ -62,7 +51,7 @@ public class CarSelectionTests
 	[Fact]
 	public void AnOwnedCarIsAlreadyActiveAndSelectLoadsTheLevel()
 	{
-		ToGarage("click BuyButton");
+		Play.ToGarage("click BuyButton");
 		Assert.Equal("This Car is already Active", GameObject.Find("LockText").GetComponent<GUIText>().text);
 		Play.More("click SelectButton");
 		Assert.Equal("Level", Application.loadedLevelName);
@@ -74,16 +63,17 @@ public class CarSelectionTests
 	[Fact]
 	public void BackReturnsToTheLevelSelectAndLanguageButtonsSetTheirFlags()
 	{
-		Assert.Contains("AdsManager: ShowStartApp", ToGarage("click BackButton"));
+		Assert.Contains("AdsManager: ShowStartApp", Play.ToGarage("click BackButton"));
 		Assert.Equal("MainMenu", Application.loadedLevelName);
-		Assert.True(BackButtonAccordingToScene.EnableSelectLevel);
+		Assert.Null(GameObject.Find("Canvas"));
+		Assert.NotNull(GameObject.Find("Stage1"));
 
-		ToGarage("click UrduButton");
+		Play.ToGarage("click UrduButton");
 		Assert.Equal("Chingchi", Application.loadedLevelName);
 		Assert.True(SelectLanguage.Urdu);
 		Assert.False(SelectLanguage.English);
 
-		ToGarage("click LanguageBackButton");
+		Play.ToGarage("click LanguageBackButton");
 		Assert.Null(GameObject.Find("LanguageSelectionCanvas"));
 		Assert.NotNull(GameObject.Find("Cube"));
 		Assert.NotNull(GameObject.Find("CarSelectionCanvas"));

@@ -32,7 +32,7 @@ public class MainMenuTests
 		Assert.Contains("EndlessButton1: image Lock", output);
 		Assert.Contains("EndlessLock: texture Lock", output);
 		Assert.Contains("TotalCoins: text \"Score: 0\"", output);
-		Assert.Contains("Text: text \"Traffic Racer\" size 57", output);
+		Assert.Contains("Text: text \"Main Menu\" size 57", output);
 		Assert.Contains("OpenURL: https://play.google.com/store/apps/details?id=com.example.truckgame", output);
 		Assert.True(GameObject.Find("PlayButton").GetComponent<Animator>().enabled);
 		Play.More("click ShopButton");
@@ -43,7 +43,7 @@ public class MainMenuTests
 	[Fact]
 	public void NextOpensTheLevelSelectAndItsBackButtonReturnsToTheMainPanel()
 	{
-		Play.Run("wait 11", "click PlayButton", "click SnowButton", "click NextButton");
+		Play.ToStages();
 		Assert.False(Shown("Canvas"));
 		Assert.True(Shown("SelectLevelPanel"));
 		string output = Play.More("tap BackButton");
@@ -54,19 +54,9 @@ public class MainMenuTests
 	}
 
 	[Fact]
-	public void ReturningFromTheGarageOpensTheLevelSelectAtOnce()
-	{
-		BackButtonAccordingToScene.EnableSelectLevel = true;
-		Play.Run("wait 0.1");
-		Assert.False(Shown("Canvas"));
-		Assert.True(Shown("Stage1"));
-		Assert.False(BackButtonAccordingToScene.EnableSelectLevel);
-	}
-
-	[Fact]
 	public void StageOneStartsTheGarageStageTwoIsLockedAndEscapeReloadsTheMenu()
 	{
-		string output = Play.Run("wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage2", "show");
+		string output = Play.ToStages("tap Stage2", "show");
 		Assert.Contains("Stage1: texture Stage1", output);
 		Assert.Contains("Stage2: texture Lock", output);
 		Assert.True(GameObject.Find("Stage1").GetComponent<Animator>().enabled);
@@ -80,7 +70,7 @@ public class MainMenuTests
 		Assert.Equal(0, PlayerPrefs.GetInt("Endless", -1));
 		Assert.Equal(1, PlayerPrefs.GetInt("Garage"));
 
-		Play.Run("wait 11", "click PlayButton", "click SnowButton", "click NextButton", "press Escape", "wait 0.1");
+		Play.ToStages("press Escape", "wait 0.1");
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 		Assert.True(Shown("LoadingPanel"));
 	}

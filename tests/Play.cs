@@ -41,6 +41,18 @@ public static class Play
 		return output.ToString();
 	}
 
+	/// <summary>A new player opens the stage screen: the loading ends, then Play, the mode and Next.</summary>
+	public static string ToStages(params string[] more)
+	{
+		return Run("wait 11", "click PlayButton", "click SnowButton", "click NextButton") + More(more);
+	}
+
+	/// <summary>A new player taps stage 1 and arrives in the garage.</summary>
+	public static string ToGarage(params string[] more)
+	{
+		return ToStages("tap Stage1") + More(more);
+	}
+
 	/// <summary>Types more commands into the running game.</summary>
 	public static string More(params string[] commands)
 	{
