@@ -78,4 +78,34 @@ public class CarSelectionTests
 		Assert.NotNull(GameObject.Find("Cube"));
 		Assert.NotNull(GameObject.Find("CarSelectionCanvas"));
 	}
+
+	/// <summary>A player whose saved score is points taps stage 1.</summary>
+	static void ToGarageWithScore(float points)
+	{
+		string folder = Play.NewFolder();
+		Application.persistentDataPath = folder;
+		PlayerPrefs.SetFloat("Points", points);
+		PlayerPrefs.Save();
+		Play.RunIn(folder, "wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage1", "wait 0.5");
+	}
+
+	static bool LockShown() { return GameObject.Find("Lock").GetComponent<GUITexture>().texture != null; }
+
+	[Fact]
+	public void ScoresUnlockTheirCarsAndTheGarageOpensOnTheGreatestOwned()
+	{
+		ToGarageWithScore(50000);
+		Assert.Equal(1, PlayerPrefs.GetInt("Car3"));
+		Assert.Equal(0, PlayerPrefs.GetInt("Car10"));
+		Assert.Equal(5, Button_Which_Show_Car_OneByOne.CounterForCar);
+		Assert.False(LockShown());
+		Play.More("click NextButton", "wait 0.1");
+		Assert.True(LockShown());
+
+		ToGarageWithScore(200000);
+		Assert.Equal(1, PlayerPrefs.GetInt("Car10"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Car6"));
+		Assert.Equal(7, Button_Which_Show_Car_OneByOne.CounterForCar);
+		Assert.False(LockShown());
+	}
 }

@@ -63,7 +63,7 @@ public class MainMenuTests
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 		Assert.Equal(0, PlayerPrefs.GetInt("LevelSelected"));
 		GUITexture stage1 = GameObject.Find("Stage1").GetComponent<GUITexture>();
-		Play.More("tap Stage1");
+		Assert.Contains("AdsManager: ShowStartApp", Play.More("tap Stage1"));
 		Assert.Equal(0.4f, stage1.color.a, 3);
 		Assert.Equal("CarSelection", Application.loadedLevelName);
 		Assert.Equal(1, PlayerPrefs.GetInt("LevelSelected"));
@@ -93,5 +93,23 @@ public class MainMenuTests
 		Play.RunIn(folder, "wait 11", "click PlayButton", "click EndlessButton1");
 		Assert.Equal("CarSelection", Application.loadedLevelName);
 		Assert.Equal(1, PlayerPrefs.GetInt("Endless"));
+	}
+
+	// Stages 7 and 8 open after six levels; WhichLevel1 is written as EndingPoint writes it (a last resort: six levels to play through).
+	[Fact]
+	public void AStageAfterAnEndlessRunPlaysAsAStage()
+	{
+		string folder = Play.NewFolder();
+		Application.persistentDataPath = folder;
+		PlayerPrefs.SetInt("WhichLevel1", 8);
+		PlayerPrefs.Save();
+		Play.RunIn(folder, "wait 11", "click PlayButton", "click EndlessButton1");
+		Assert.Equal(1, PlayerPrefs.GetInt("Endless"));
+		Play.More("click BackButton", "tap Stage7");
+		Assert.Equal(0, PlayerPrefs.GetInt("Endless"));
+		Assert.Equal(7, PlayerPrefs.GetInt("LevelSelected"));
+		Play.More("click BackButton", "tap Stage8");
+		Assert.Equal(0, PlayerPrefs.GetInt("Endless"));
+		Assert.Equal(8, PlayerPrefs.GetInt("LevelSelected"));
 	}
 }
