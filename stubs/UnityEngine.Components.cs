@@ -238,10 +238,9 @@ namespace UnityEngine
 			get
 			{
 				if (!enabled || !gameObject.activeInHierarchy) return false;
-				foreach (GameObject g in Engine.All())
+				foreach (Camera c in Engine.cameras)
 				{
-					Camera c = g.GetComponent<Camera>();
-					if (c == null || !c.enabled || !g.activeInHierarchy) continue;
+					if (c.destroyed || !c.enabled || !c.gameObject.activeInHierarchy) continue;
 					Vector3 d = transform.position - c.transform.position;
 					float ahead = Vector3.Dot(d, c.transform.forward);
 					if (ahead > 0 && d.magnitude <= c.farClipPlane) return true;

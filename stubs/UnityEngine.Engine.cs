@@ -16,6 +16,7 @@ namespace UnityEngine
 		internal class Routine { public IEnumerator body; public int frame; public float wakeAt; public bool endOfFrame; }
 
 		internal static readonly List<GameObject> all = new List<GameObject>();
+		internal static readonly List<Camera> cameras = new List<Camera>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
 		internal static bool loading;
 		static readonly Dictionary<string, Action> builders = new Dictionary<string, Action>();
@@ -35,6 +36,7 @@ namespace UnityEngine
 			pendingScene = null;
 			foreach (GameObject g in all) { g.destroyed = true; foreach (Component c in g.components) c.destroyed = true; }
 			all.Clear();
+			cameras.Clear();
 			destroyQueue.Clear();
 			PlayerPrefs.Save();
 			Application.loadedLevelName = scene;

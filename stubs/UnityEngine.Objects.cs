@@ -71,6 +71,7 @@ namespace UnityEngine
 		{
 			T c = new T();
 			Attach(c);
+			if (c is Camera) Engine.cameras.Add(c as Camera);
 			if (!Engine.loading && activeInHierarchy) Engine.Wake(c);
 			return c;
 		}
