@@ -327,11 +327,12 @@ namespace UnityEngine
 	{
 		protected readonly string className;
 
-		public AndroidJavaObject(string className, params object[] args)
+		public AndroidJavaObject(string className, params object[] args) : this(className)
 		{
-			this.className = className;
 			Debug.Log("Android: new " + className + "(" + string.Join(", ", args) + ")");
 		}
+
+		AndroidJavaObject(string className) { this.className = className; }
 
 		public void Call(string method, params object[] args) { Debug.Log("Android: " + className + "." + method + "(" + string.Join(", ", args) + ")"); }
 
@@ -362,6 +363,6 @@ namespace UnityEngine
 
 	public class AndroidJavaClass : AndroidJavaObject
 	{
-		public AndroidJavaClass(string className) : base(className) { }
+		public AndroidJavaClass(string className) : base(className, new object[0]) { }
 	}
 }
