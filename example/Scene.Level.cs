@@ -11,6 +11,7 @@ public static partial class Scenes
 		// The scripts that number their fields (Car1..Car10, RCC_Camera2, NitroObject_Car3...) are wired by name.
 		void Set(object script, string field, object value) { script.GetType().GetField(field).SetValue(script, value); }
 		GameObject Img(string name, GameObject parent, bool active = true) { GameObject g = Host.Obj(name, parent, active); g.AddComponent<Image>(); return g; }
+		GameObject Btn(string name, GameObject parent, Action click) { GameObject g = Host.Button(name, click, parent); g.AddComponent<Image>(); return g; }
 		GameObject Box(GameObject g, float x, float z, bool trigger) { BoxCollider b = g.AddComponent<BoxCollider>(); b.size = new Vector3(x, 2, z); b.isTrigger = trigger; return g; }
 		GameObject At(GameObject g, float x, float y, float z) { g.transform.localPosition = new Vector3(x, y, z); return g; }
 
@@ -47,7 +48,7 @@ public static partial class Scenes
 		At(Box(Host.Obj("Wall"), 1, 20, true), 3.2f, 1.17f, 60).AddComponent<WallCollisionWithPlayer>();
 
 		// Job 12: the endless road: entering a segment's trigger moves the next segment ahead.
-		string[] ways = { "Green", "Green-2", "Desert", "Desert-2" };
+		string[] ways = { "Green", "Green-2" };
 		GameObject[] segments = new GameObject[ways.Length];
 		for (int i = 0; i < ways.Length; i++)
 		{
@@ -198,8 +199,7 @@ public static partial class Scenes
 		List<GameObject> rccButtons = new List<GameObject>();
 		foreach (string name in new[] { "Gas", "Brake", "Left", "Right", "Handbrake", "KMH", "RPM" })
 			rccButtons.Add(Img(name, rcc));
-		rccButtons.Add(Host.Button("Camera", () => { buttons.Camera(); views.ChangeCamera(); }, rcc));
-		rccButtons[rccButtons.Count - 1].AddComponent<Image>();
+		rccButtons.Add(Btn("Camera", rcc, () => { buttons.Camera(); views.ChangeCamera(); }));
 		GameObject countDownCanvas = Host.Obj("CountDownCanvas");
 		CountDown3To1 countDown = Host.Obj("CountDown", countDownCanvas).AddComponent<CountDown3To1>();
 		countDown.txt = countDown.gameObject.AddComponent<Text>();
@@ -242,8 +242,7 @@ public static partial class Scenes
 		GameObject settingPanel = Host.Obj("SettingPanel", buttons.CanvasObj);
 		settingPanel.AddComponent<Animator>();
 		Host.Button("SteeringControl", buttons.SteeringControl, settingPanel);
-		buttons.LightButton = Img("LightButton", settingPanel);
-		buttons.LightButton.AddComponent<UIButton>().onClick = buttons.TruckLight_On_Off;
+		buttons.LightButton = Btn("LightButton", settingPanel, buttons.TruckLight_On_Off);
 		buttons.ClickTexture = Host.Sprite("LightOn");
 		buttons.LightButton.GetComponent<Image>().sprite = buttons.DefaultTexture = Host.Sprite("LightOff");
 		buttons.RCCCanvas = rcc;
@@ -271,8 +270,7 @@ public static partial class Scenes
 		List<GameObject> shared = new List<GameObject>();
 		foreach ((string name, Action click) in new (string, Action)[] { ("Next", buttons.Next), ("LevelSelection", buttons.LevelSelection), ("MainMenu", buttons.MainMenu), ("Retry", buttons.Retry) })
 		{
-			shared.Add(Img(name, panels.LevelComplete));
-			shared[shared.Count - 1].AddComponent<UIButton>().onClick = click;
+			shared.Add(Btn(name, panels.LevelComplete, click));
 			Host.Obj("Text", shared[shared.Count - 1]).AddComponent<Text>().text = name;
 		}
 		foreach (GameObject panel in new[] { panels.GameOver, panels.Pause })
@@ -281,8 +279,7 @@ public static partial class Scenes
 			Host.Button("MainMenu", buttons.MainMenu, panel);
 		}
 		share.Buttons = shared.ToArray();
-		share.buttonShare = Img("ShareButton", panels.LevelComplete).GetComponent<Image>();
-		share.buttonShare.gameObject.AddComponent<UIButton>().onClick = share.ButtonShare;
+		share.buttonShare = Btn("ShareButton", panels.LevelComplete, share.ButtonShare).GetComponent<Image>();
 		share.ButtonImage = Host.Obj("ShareImage", panels.LevelComplete, false);
 		Host.Obj("TotalCoins", panels.LevelComplete).AddComponent<Text>().gameObject.AddComponent<TotalCoins>();
 		CanvasHandler screens = canvas.AddComponent<CanvasHandler>();
