@@ -5,20 +5,10 @@ using Xunit;
 
 public class LevelTests
 {
-	// Arrives in "Level" as the garage leaves a new player who tapped stage 1 and selected car 1,
-	// then types the commands. (MainMenu and CarSelection are built on other branches for now.)
+	// A new player taps stage 1, selects car 1 in the garage and arrives in "Level", then types the commands.
 	static string ToLevel(params string[] more)
 	{
-		string output = Play.Run();
-		PlayerPrefs.SetInt("Endless", 0);
-		PlayerPrefs.SetInt("LevelSelected", 1);
-		PlayerPrefs.SetInt("Garage", 1);
-		GameObject garage = new GameObject("Garage");
-		garage.AddComponent<SoundEffectsHelper>();
-		Button_Which_Show_Car_OneByOne.CounterForCar = 0;
-		garage.AddComponent<SelectCar>().SelectButton();
-		Engine.LoadScene("Level");
-		return output + Play.More(more);
+		return Play.ToGarage("click SelectButton") + Play.More(more);
 	}
 
 	// The control choice, the tap to start and the countdown to GO.
