@@ -138,4 +138,25 @@ public class LevelTests
 			Assert.Equal(expected, view);
 		}
 	}
+
+	[Fact]
+	public void AfterLevelOneTheSecondStagePlaysAsLevelTwo()
+	{
+		Driving("drive 100", "wait 6", "drive 150", "wait 8");
+		Assert.Equal(1, PlayerPrefs.GetInt("WhichLevel1"));
+		Play.More("click Next", "wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage2", "wait 0.5", "click SelectButton", "wait 0.1");
+		Assert.Equal("Level", Application.loadedLevelName);
+		Assert.NotNull(Find("LevelPoint2"));
+		Assert.Null(Find("LevelPoint1"));
+		Assert.Equal("Snow_Skybox", RenderSettings.skybox.name);
+	}
+
+	[Fact]
+	public void TheCarSoundGoesOffASecondIntoTheRun()
+	{
+		ToLevel("wait 0.1", "click ButtonControl");
+		Assert.True(RCCCarControllerV2.RunSound);
+		Assert.Contains("engine sound off", Play.More("wait 1.1"));
+		Assert.False(RCCCarControllerV2.RunSound);
+	}
 }
