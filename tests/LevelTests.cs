@@ -5,17 +5,8 @@ using Xunit;
 
 public class LevelTests
 {
-	// A new player taps stage 1, selects car 1 in the garage and arrives in "Level", then types the commands.
-	static string ToLevel(params string[] more)
-	{
-		return Play.ToGarage("click SelectButton") + Play.More(more);
-	}
-
-	// The control choice, the tap to start and the countdown to GO.
-	static string Driving(params string[] more)
-	{
-		return ToLevel(new[] { "wait 0.1", "click ButtonControl", "tap TapToStart", "wait 3.1" }.Concat(more).ToArray());
-	}
+	static string ToLevel(params string[] more) { return Play.ToLevel(more); }
+	static string Driving(params string[] more) { return Play.Driving(more); }
 
 	static GameObject Find(string name) { return GameObject.Find(name); }
 	static bool Enabled(string image) { return Find(image).GetComponent<Image>().enabled; }

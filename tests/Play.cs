@@ -53,6 +53,18 @@ public static class Play
 		return ToStages("tap Stage1") + More(more);
 	}
 
+	/// <summary>A new player taps stage 1, selects car 1 in the garage and arrives in "Level".</summary>
+	public static string ToLevel(params string[] more)
+	{
+		return ToGarage("click SelectButton") + More(more);
+	}
+
+	/// <summary>In "Level": the control choice, the tap to start and the countdown to GO.</summary>
+	public static string Driving(params string[] more)
+	{
+		return ToLevel(new[] { "wait 0.1", "click ButtonControl", "tap TapToStart", "wait 3.1" }.Concat(more).ToArray());
+	}
+
 	/// <summary>Types more commands into the running game.</summary>
 	public static string More(params string[] commands)
 	{
