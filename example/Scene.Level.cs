@@ -266,7 +266,7 @@ public static partial class Scenes
 		Host.Button("Resume", buttons.Resume, panels.Pause);
 		panels.LevelComplete = Host.Obj("LevelCompletePanel", canvas, false);
 		MultipleSharing share = panels.LevelComplete.AddComponent<MultipleSharing>();
-		share.mensaje = "I completed a level of Traffic Racer!";
+		share.mensaje = "I completed a level!";
 		List<GameObject> shared = new List<GameObject>();
 		foreach ((string name, Action click) in new (string, Action)[] { ("Next", buttons.Next), ("LevelSelection", buttons.LevelSelection), ("MainMenu", buttons.MainMenu), ("Retry", buttons.Retry) })
 		{

@@ -53,6 +53,7 @@ namespace admob
 
 		public bool isInterstitialReady()
 		{
+			Debug.Log("Admob: isInterstitialReady " + Ready);
 			return Ready;
 		}
 
@@ -81,6 +82,7 @@ namespace Heyzap
 
 		public static bool IsAvailable()
 		{
+			Debug.Log("HZVideoAd: IsAvailable " + Ready);
 			return Ready;
 		}
 
@@ -106,6 +108,7 @@ namespace Heyzap
 
 		public static bool IsAvailable()
 		{
+			Debug.Log("HZInterstitialAd: IsAvailable " + Ready);
 			return Ready;
 		}
 
@@ -132,11 +135,13 @@ namespace UnityEngine.Advertisements
 
 		public static bool IsReady()
 		{
+			Debug.Log("Advertisement: IsReady " + NextResult.HasValue);
 			return NextResult.HasValue;
 		}
 
 		public static bool IsReady(string zone)
 		{
+			Debug.Log("Advertisement: IsReady " + zone + " " + NextResult.HasValue);
 			return NextResult.HasValue;
 		}
 

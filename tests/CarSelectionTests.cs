@@ -82,11 +82,7 @@ public class CarSelectionTests
 	/// <summary>A player whose saved score is points taps stage 1.</summary>
 	static void ToGarageWithScore(float points)
 	{
-		string folder = Play.NewFolder();
-		Application.persistentDataPath = folder;
-		PlayerPrefs.SetFloat("Points", points);
-		PlayerPrefs.Save();
-		Play.RunIn(folder, "wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage1", "wait 0.5");
+		Play.RunSaved(() => PlayerPrefs.SetFloat("Points", points), "wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage1", "wait 0.5");
 	}
 
 	static bool LockShown() { return GameObject.Find("Lock").GetComponent<GUITexture>().texture != null; }

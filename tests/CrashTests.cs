@@ -44,7 +44,7 @@ public class CrashTests
 		Assert.Equal(0, Time.timeScale);
 		Assert.Null(Find("GamePanel"));
 		Assert.InRange(Find("ContinueBar").GetComponent<Image>().fillAmount, 0, 0.05f);
-		Assert.EndsWith("AdsManager: ShowStartApp", output.Trim());
+		Assert.EndsWith("Advertisement: IsReady False\nAdmob: isInterstitialReady False\nHZVideoAd: IsAvailable False\nHZInterstitialAd: IsAvailable False\nAdsManager: ShowStartApp", output.Trim().Replace("\r", ""));
 		Assert.False(Find("RCC_Camera").GetComponent<CameraFilterPack_Color_GrayScale>().enabled);
 		Play.More("wait 10");
 		Assert.Null(Find("ContinuePanel"));
@@ -90,7 +90,7 @@ public class CrashTests
 		Assert.Equal(0, Time.timeScale);
 		Assert.NotNull(Find("LevelCompletePanel"));
 		Assert.Null(Find("NitroButton"));
-		Assert.EndsWith("AdsManager: ShowStartApp", output.Trim());
+		Assert.EndsWith("Advertisement: IsReady False\nAdmob: isInterstitialReady False\nHZVideoAd: IsAvailable False\nHZInterstitialAd: IsAvailable False\nAdsManager: ShowStartApp", output.Trim().Replace("\r", ""));
 		Assert.Equal("Score: " + (int)PlayerPrefs.GetFloat("Points"), Find("TotalCoins").GetComponent<Text>().text);
 
 		output = Play.More("click ShareButton");

@@ -75,35 +75,25 @@ public class MainMenuTests
 		Assert.True(Shown("LoadingPanel"));
 	}
 
-	// WhichLevel1 is written by the Level scene's EndingPoint; until that scene is built, the test writes it (a last resort).
+	// WhichLevel1 is written as the Level's EndingPoint writes it (a last resort: five levels to play through).
 	[Fact]
 	public void FiveLevelsDoneUnlockEndlessAndTheStagesUpToSix()
 	{
-		string folder = Play.NewFolder();
-		Application.persistentDataPath = folder;
-		PlayerPrefs.SetInt("WhichLevel1", 5);
-		PlayerPrefs.Save();
-		string output = Play.RunIn(folder, "wait 11", "click PlayButton", "show");
+		string output = Play.RunSaved(() => PlayerPrefs.SetInt("WhichLevel1", 5), "wait 11", "click PlayButton", "show");
 		Assert.Contains("EndlessButton1: image Endless", output);
 		Assert.Contains("EndlessLock: texture Endless", output);
 		output = Play.More("click SnowButton", "click NextButton", "show");
 		Assert.Contains("Stage6: texture Stage6", output);
 		Assert.Contains("Stage7: texture Lock", output);
 		Assert.True(GameObject.Find("Stage6").GetComponent<Animator>().enabled);
-		Play.RunIn(folder, "wait 11", "click PlayButton", "click EndlessButton1");
-		Assert.Equal("CarSelection", Application.loadedLevelName);
-		Assert.Equal(1, PlayerPrefs.GetInt("Endless"));
 	}
 
 	// Stages 7 and 8 open after six levels; WhichLevel1 is written as EndingPoint writes it (a last resort: six levels to play through).
 	[Fact]
 	public void AStageAfterAnEndlessRunPlaysAsAStage()
 	{
-		string folder = Play.NewFolder();
-		Application.persistentDataPath = folder;
-		PlayerPrefs.SetInt("WhichLevel1", 8);
-		PlayerPrefs.Save();
-		Play.RunIn(folder, "wait 11", "click PlayButton", "click EndlessButton1");
+		Play.RunSaved(() => PlayerPrefs.SetInt("WhichLevel1", 8), "wait 11", "click PlayButton", "click EndlessButton1");
+		Assert.Equal("CarSelection", Application.loadedLevelName);
 		Assert.Equal(1, PlayerPrefs.GetInt("Endless"));
 		Play.More("click BackButton", "tap Stage7");
 		Assert.Equal(0, PlayerPrefs.GetInt("Endless"));

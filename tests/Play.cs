@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -10,9 +11,19 @@ using Xunit;
 /// <summary>Starts the host on a new player's saved data and types commands, as a player would; returns what the game printed.</summary>
 public static class Play
 {
-	public static string NewFolder() { return Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N")); }
+	static string NewFolder() { return Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N")); }
 
 	public static string Run(params string[] commands) { return RunIn(NewFolder(), commands); }
+
+	/// <summary>A player whose saved data holds what save writes (a score, levels played), then the commands.</summary>
+	public static string RunSaved(Action save, params string[] commands)
+	{
+		string folder = NewFolder();
+		Application.persistentDataPath = folder;
+		save();
+		PlayerPrefs.Save();
+		return RunIn(folder, commands);
+	}
 
 	static Dictionary<FieldInfo, object> firstStatics;
 
@@ -26,7 +37,7 @@ public static class Play
 		foreach (KeyValuePair<FieldInfo, object> f in firstStatics) f.Key.SetValue(null, f.Value);
 	}
 
-	public static string RunIn(string folder, params string[] commands)
+	static string RunIn(string folder, params string[] commands)
 	{
 		FreshStatics();
 		StringWriter output = new StringWriter();
