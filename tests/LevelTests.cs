@@ -150,4 +150,20 @@ public class LevelTests
 		Assert.Contains("engine sound off", Play.More("wait 1.1"));
 		Assert.False(RCCCarControllerV2.RunSound);
 	}
+
+	// Endless opens after five levels; WhichLevel1 is written as EndingPoint writes it (a last resort).
+	[Fact]
+	public void EndlessModeHasNoEndingPointAndMovesTheNextRoadAhead()
+	{
+		Play.RunSaved(() => PlayerPrefs.SetInt("WhichLevel1", 5), "wait 11", "click PlayButton", "click EndlessButton1", "click NextButton", "click SelectButton",
+			"wait 0.1", "click ButtonControl", "tap TapToStart", "wait 3.1");
+		Assert.NotNull(Find("EndlessEnvironment"));
+		Assert.Null(Find("GreenEnvironment"));
+		Assert.Null(Find("EndingPoint"));
+		Assert.Null(Find("CheckpointBar"));
+		Assert.Equal(480, Find("Green-2").transform.position.z);
+		for (int i = 0; i < 4; i++) Play.More("drive 100", "wait 6");
+		Assert.InRange(RCCCarControllerV2.Player.transform.position.z, 500, 960);
+		Assert.Equal(960, Find("Green").transform.position.z);
+	}
 }
