@@ -192,8 +192,9 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static readonly System.Random rng = new System.Random(1);
-		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
-		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
+		static System.Random rng;
+		static System.Random Rng { get { return rng ?? (rng = new System.Random(1)); } }
+		public static int Range(int min, int max) { return max <= min ? min : Rng.Next(min, max); }
+		public static float Range(float min, float max) { return min + (float)Rng.NextDouble() * (max - min); }
 	}
 }
