@@ -248,7 +248,7 @@ namespace UnityEngine
 		public static float deltaTime { get { return Engine.inFixedStep ? fixedDeltaTime : frameDelta; } }
 	}
 
-	public enum KeyCode { None, C, G, Z, Escape, Space, Return }
+	public enum KeyCode { None, C, G, Z, Escape }
 
 	public static class Input
 	{

@@ -162,7 +162,6 @@ namespace UnityEngine
 				if (was != gameObject.activeInHierarchy) Engine.ActiveChanged(gameObject, !was);
 			}
 		}
-		public Transform root { get { return parentT == null ? this : parentT.root; } }
 
 		public Vector3 position
 		{
