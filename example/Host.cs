@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;
@@ -20,8 +21,6 @@ public static class Host
 	public static void Start(string dataDir)
 	{
 		if (dataDir != null) Application.persistentDataPath = Path.GetFullPath(dataDir);
-		Time.timeScale = 1;
-		Advertisement.NextResult = null;
 		Scenes.Register();
 		Engine.LoadScene("Loading");
 	}
@@ -130,6 +129,17 @@ public static class Host
 		GameObject g = Obj(name, parent);
 		g.transform.position = new Vector3(x, y, z);
 		return g;
+	}
+
+	/// <summary>Wires a script's field by name, for the fields that scripts number (Car1..Car10, Voice1Sound...).</summary>
+	public static void Set(object script, string field, object value) { script.GetType().GetField(field).SetValue(script, value); }
+
+	/// <summary>The scene's SoundEffectsHelper, each clip named after its sound (HornSound: "Horn").</summary>
+	public static void Sounds()
+	{
+		SoundEffectsHelper sounds = Obj("SoundEffectsHelper").AddComponent<SoundEffectsHelper>();
+		foreach (FieldInfo f in typeof(SoundEffectsHelper).GetFields())
+			if (f.FieldType == typeof(AudioClip)) f.SetValue(sounds, Clip(f.Name.Replace("Sound", "")));
 	}
 
 	public static Texture Tex(string name) { return new Texture { name = name }; }

@@ -6,10 +6,7 @@ public static partial class Scenes
 {
 	static void CarSelection()
 	{
-		void Wire(object script, string field, object value) { script.GetType().GetField(field).SetValue(script, value); }
-		SoundEffectsHelper sounds = Host.Obj("SoundEffectsHelper").AddComponent<SoundEffectsHelper>();
-		foreach (var f in typeof(SoundEffectsHelper).GetFields())
-			if (f.FieldType == typeof(AudioClip)) f.SetValue(sounds, Host.Clip(f.Name));
+		Host.Sounds();
 
 		GameObject carCanvas = Host.Obj("CarSelectionCanvas");
 		GameObject languageCanvas = Host.Obj("LanguageSelectionCanvas");
@@ -35,9 +32,9 @@ public static partial class Scenes
 			GameObject car = Host.Obj("Car" + n, i * 8, 0, 0);
 			GameObject point = Host.Obj("Car" + n + "CamPos", i * 8, 1.5f, -5);
 			point.transform.LookAt(car.transform);
-			Wire(garage, "Car" + n, car);
-			Wire(garage, "Car" + n + "CamPos", point);
-			Wire(info, "Car" + n + "Range", new[] { 0.3f + 0.08f * i, 0.25f + 0.09f * i, 0.4f + 0.07f * i });
+			Host.Set(garage, "Car" + n, car);
+			Host.Set(garage, "Car" + n + "CamPos", point);
+			Host.Set(info, "Car" + n + "Range", new[] { 0.3f + 0.08f * i, 0.25f + 0.09f * i, 0.4f + 0.07f * i });
 			GameObject tyre = Host.Obj("Tyre", car);
 			tyre.transform.localEulerAngles = new Vector3(0, 20, 0);
 			Host.Obj("FrontWheel", car).AddComponent<TyreRotation>().Tyre = tyre;

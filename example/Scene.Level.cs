@@ -8,16 +8,12 @@ public static partial class Scenes
 {
 	static void Level()
 	{
-		// The scripts that number their fields (Car1..Car10, RCC_Camera2, NitroObject_Car3...) are wired by name.
-		void Set(object script, string field, object value) { script.GetType().GetField(field).SetValue(script, value); }
 		GameObject Img(string name, GameObject parent, bool active = true) { GameObject g = Host.Obj(name, parent, active); g.AddComponent<Image>(); return g; }
 		GameObject Btn(string name, GameObject parent, Action click) { GameObject g = Host.Button(name, click, parent); g.AddComponent<Image>(); return g; }
 		GameObject Box(GameObject g, float x, float z, bool trigger) { BoxCollider b = g.AddComponent<BoxCollider>(); b.size = new Vector3(x, 2, z); b.isTrigger = trigger; return g; }
 		GameObject At(GameObject g, float x, float y, float z) { g.transform.localPosition = new Vector3(x, y, z); return g; }
 
-		SoundEffectsHelper sounds = Host.Obj("SoundEffectsHelper").AddComponent<SoundEffectsHelper>();
-		foreach (string clip in new[] { "Horn", "ButtonClick", "Voice1", "Voice2", "Voice3", "Voice4", "Score", "Whoosh", "LowCrash", "HighCrash" })
-			Set(sounds, clip + "Sound", Host.Clip(clip));
+		Host.Sounds();
 
 		// Job 9: the level's setup. LevelManager starts before ButtonScript and CountDown3To1, whose pause
 		// is the time scale that stands; the traffic manager starts before the endless road's triggers.
@@ -94,13 +90,13 @@ public static partial class Scenes
 			Horn horn = At(Host.Obj("Horn", car), 0, 0, 2.873f).AddComponent<Horn>();
 			horn.HeadLight = Host.Obj("HeadLight", horn.gameObject, false);
 			horn.RayCastObj = new[] { At(Host.Obj("RayCast", horn.gameObject), 0, 0, 0.2f) };
-			Set(parts, "Car" + n, new[] { chassis, colliders, wheels, lights[n - 1], horn.gameObject });
+			Host.Set(parts, "Car" + n, new[] { chassis, colliders, wheels, lights[n - 1], horn.gameObject });
 			Host.Obj("FrontWheelCollider", colliders);
 			GameObject wheel = Host.Obj("FrontWheel", wheels);
 			Host.Obj("FrontHandle", chassis).AddComponent<TyreRotation>().Tyre = wheel;
 			Host.Obj("Tyre", chassis).AddComponent<TyreRotation>().Tyre = wheel;
 			Host.Obj("Mudguard", chassis).AddComponent<TyreRotation1>().Tyre = wheel;
-			Set(nitro, "NitroObject_Car" + n, Host.Obj("Nitro", car, false));
+			Host.Set(nitro, "NitroObject_Car" + n, Host.Obj("Nitro", car, false));
 			carViews[n - 1] = new GameObject[5];
 			for (int v = 0; v < 5; v++)
 			{
@@ -108,7 +104,7 @@ public static partial class Scenes
 				view.AddComponent<Camera>();
 				view.AddComponent<CameraFilterPack_Blur_Focus>().enabled = false;
 				view.AddComponent<CameraFilterPack_Color_GrayScale>().enabled = false;
-				Set(views, viewNames[v] + (n == 1 ? "" : n.ToString()), view);
+				Host.Set(views, viewNames[v] + (n == 1 ? "" : n.ToString()), view);
 			}
 			car.transform.position = new Vector3(1.99f, 1.17f, 0);
 			car.SetActive(chosen);
@@ -184,7 +180,7 @@ public static partial class Scenes
 		mainCamera.AddComponent<RCCCamManager>();
 		mainCamera.AddComponent<RCCCarCameraConfig>();
 		for (int n = 1; n <= 10; n++)
-			Set(chase, "Car" + n, cars[n - 1].transform);
+			Host.Set(chase, "Car" + n, cars[n - 1].transform);
 
 		// Job 10: the banner pause, the control choice, the tap to start and the countdown.
 		ButtonScript buttons = canvas.AddComponent<ButtonScript>();

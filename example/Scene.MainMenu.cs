@@ -6,10 +6,7 @@ public static partial class Scenes
 {
 	static void MainMenu()
 	{
-		SoundEffectsHelper sounds = Host.Obj("SoundEffectsHelper").AddComponent<SoundEffectsHelper>();
-		sounds.ButtonClickSound = Host.Clip("ButtonClick");
-		sounds.GearShiftSound = Host.Clip("GearShift");
-		sounds.EngineSound = Host.Clip("Engine");
+		Host.Sounds();
 
 		// "Canvas" is the main canvas; it and the level select wake before the level select's
 		// back button, whose Awake clears the flag that they read (BackButtonAccordingToScene.EnableSelectLevel).

@@ -13,7 +13,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		internal class Timer { public string method; public float due, rate; }
-		internal class Routine { public IEnumerator body; public int frame; public float wakeAt; public bool endOfFrame; }
+		internal class Routine { public IEnumerator body; public int frame; public bool endOfFrame; }
 
 		internal static readonly List<GameObject> all = new List<GameObject>();
 		internal static readonly List<Camera> cameras = new List<Camera>();
@@ -132,13 +132,19 @@ namespace UnityEngine
 					}
 		}
 
+		/// <summary>Start before the script's first step; false when Start turned it off.</summary>
+		static bool Begin(MonoBehaviour b)
+		{
+			if (b.started) return true;
+			b.started = true;
+			Send(b, "Start");
+			return b.enabled && b.gameObject.activeInHierarchy;
+		}
+
 		static void Phase(string message)
 		{
 			foreach (MonoBehaviour b in Running())
-			{
-				if (!b.started) { b.started = true; Send(b, "Start"); if (!b.enabled || !b.gameObject.activeInHierarchy) continue; }
-				Send(b, message);
-			}
+				if (Begin(b)) Send(b, message);
 		}
 
 		/// <summary>One frame: 1/50 s of unscaled time.</summary>
@@ -147,7 +153,7 @@ namespace UnityEngine
 			Time.frameCount++;
 			Time.time += Time.frameDelta;
 			fixedAccumulator += Time.frameDelta;
-			foreach (MonoBehaviour b in Running()) if (!b.started) { b.started = true; Send(b, "Start"); }
+			foreach (MonoBehaviour b in Running()) Begin(b);
 			while (fixedAccumulator >= Time.fixedDeltaTime - 1e-5f)
 			{
 				fixedAccumulator -= Time.fixedDeltaTime;
@@ -197,7 +203,7 @@ namespace UnityEngine
 		{
 			foreach (MonoBehaviour b in Scripts())
 				foreach (Routine r in b.routines.ToArray())
-					if (r.endOfFrame == endOfFrame && r.frame < Time.frameCount && r.wakeAt <= Time.time && b.routines.Contains(r))
+					if (r.endOfFrame == endOfFrame && r.frame < Time.frameCount && b.routines.Contains(r))
 						Resume(b, r);
 		}
 

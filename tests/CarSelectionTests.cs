@@ -14,7 +14,7 @@ public class CarSelectionTests
 		Assert.Null(GameObject.Find("Lock").GetComponent<GUITexture>().texture);
 
 		string output = Play.More("click NextButton", "wait 2");
-		Assert.Contains("Sound: ButtonClickSound", output);
+		Assert.Contains("Sound: ButtonClick\n", output.Replace("\r", ""));
 		Assert.Equal("Lock", GameObject.Find("Lock").GetComponent<GUITexture>().texture.name);
 		Assert.Equal(new[] { 0.38f, 0.34f, 0.47f }, new[] { Fill("Bar1"), Fill("Bar2"), Fill("Bar3") });
 		Vector3 car = Find("Car2").position, point = Find("Car2CamPos").position, before = Find("Main Camera").position;

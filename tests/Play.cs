@@ -40,14 +40,16 @@ public static class Play
 	static string RunIn(string folder, params string[] commands)
 	{
 		FreshStatics();
+		return Printed(() => Host.Start(folder)) + More(commands);
+	}
+
+	/// <summary>What the game prints while act runs.</summary>
+	static string Printed(Action act)
+	{
 		StringWriter output = new StringWriter();
 		TextWriter console = Console.Out;
 		Console.SetOut(output);
-		try
-		{
-			Host.Start(folder);
-			foreach (string c in commands) Host.Execute(c);
-		}
+		try { act(); }
 		finally { Console.SetOut(console); }
 		return output.ToString();
 	}
@@ -79,11 +81,6 @@ public static class Play
 	/// <summary>Types more commands into the running game.</summary>
 	public static string More(params string[] commands)
 	{
-		StringWriter output = new StringWriter();
-		TextWriter console = Console.Out;
-		Console.SetOut(output);
-		try { foreach (string c in commands) Host.Execute(c); }
-		finally { Console.SetOut(console); }
-		return output.ToString();
+		return Printed(() => { foreach (string c in commands) Host.Execute(c); });
 	}
 }
