@@ -25,8 +25,10 @@ public static class Host
 		Engine.LoadScene("Loading");
 	}
 
-	/// <summary>Runs one command line; false when the command is quit.</summary>
-	public static bool Execute(string line)
+	/// <summary>Runs one command line; false when the command is quit or the game called Application.Quit.</summary>
+	public static bool Execute(string line) { return Command(line) && !Application.quitCalled; }
+
+	static bool Command(string line)
 	{
 		string[] words = line.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0) return true;

@@ -456,10 +456,7 @@ public class ButtonScript : MonoBehaviour
 		RCCCarControllerV2.Player.GetComponent<RCCCarControllerV2>().enabled = true;
 
 
-		// The second assignment replaces the first, so the body ends with only its z position
-		// frozen.
 		RCCCarControllerV2.Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
-		RCCCarControllerV2.Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePositionZ;
 
 
 		PanelHandling.Instance.Continue.gameObject.SetActive(false);

@@ -79,7 +79,7 @@ public class NearPoint : MonoBehaviour {
 		Point = ScoreAtSpeed.Counting;
 		Point +=  12.58f;
 			
-				PlayerPrefs.SetFloat ("Points", PlayerPrefs.GetFloat ("Points") + Point);
+				PlayerPrefs.SetFloat ("Points", Point);
 
 				GUITEXTEFFECT.Instance.Point ("+12.58", new Color (0, 255, 0), gameObject);
 		}
@@ -101,7 +101,7 @@ public class NearPoint : MonoBehaviour {
 			Point = ScoreAtSpeed.Counting;
 			Point +=  14.21f;
 			
-				PlayerPrefs.SetFloat ("Points", PlayerPrefs.GetFloat ("Points") + Point);
+				PlayerPrefs.SetFloat ("Points", Point);
 				GUITEXTEFFECT.Instance.Point ("+14.21", new Color (255, 255, 0), gameObject);
 		}
 			else if(RCCCarControllerV2.SpeedStatic > 110 && RCCCarControllerV2.SpeedStatic <= 130)
@@ -122,7 +122,7 @@ public class NearPoint : MonoBehaviour {
 			Point = ScoreAtSpeed.Counting;
 			Point +=  24.21f;
 			
-				PlayerPrefs.SetFloat ("Points", PlayerPrefs.GetFloat ("Points") + Point);
+				PlayerPrefs.SetFloat ("Points", Point);
 				GUITEXTEFFECT.Instance.Point ("+24.21", new Color (0, 0, 255), gameObject);
 		}
 			else if(RCCCarControllerV2.SpeedStatic > 130 && RCCCarControllerV2.SpeedStatic <= 160)
@@ -143,7 +143,7 @@ public class NearPoint : MonoBehaviour {
 			Point = ScoreAtSpeed.Counting;
 			Point +=  35.21f;
 			
-				PlayerPrefs.SetFloat ("Points", PlayerPrefs.GetFloat ("Points") + Point);
+				PlayerPrefs.SetFloat ("Points", Point);
 				GUITEXTEFFECT.Instance.Point ("+35.21", new Color (0, 255, 0), gameObject);
 		}
 			else
@@ -164,7 +164,7 @@ public class NearPoint : MonoBehaviour {
 			Point = ScoreAtSpeed.Counting;
 			Point +=  46.99f;
 			
-				PlayerPrefs.SetFloat ("Points", PlayerPrefs.GetFloat ("Points") + Point);
+				PlayerPrefs.SetFloat ("Points", Point);
 				GUITEXTEFFECT.Instance.Point ("+46.99", new Color (255, 0, 0), gameObject);
 		}
 

@@ -305,12 +305,14 @@ namespace UnityEngine
 	{
 		public static string loadedLevelName { get; internal set; }
 		public static bool isEditor { get { return false; } }
-		public static string persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".traffic-racer");
+		public static string persistentDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".traffic-racing");
 
 		public static void LoadLevel(string scene) { Engine.RequestLoad(scene); }
 		public static void LoadLevelAsync(string scene) { Engine.RequestLoad(scene); }
 		public static void OpenURL(string url) { Debug.Log("OpenURL: " + url); }
-		public static void Quit() { Debug.Log("Application.Quit"); }
+		/// <summary>Set once Quit was called; the host ends its run there.</summary>
+		public static bool quitCalled { get; private set; }
+		public static void Quit() { Debug.Log("Application.Quit"); quitCalled = true; }
 	}
 
 	/// <summary>Kept by type, as on the device, in a file under Application.persistentDataPath.</summary>

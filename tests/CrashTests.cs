@@ -75,6 +75,9 @@ public class CrashTests
 		Assert.Null(Find("ContinuePanel"));
 		Assert.NotNull(Find("NitroButton"));
 		Assert.NotNull(Find("PauseButton"));
+		float z = RCCCarControllerV2.Player.transform.position.z;
+		Play.More("drive 100", "wait 3");
+		Assert.True(RCCCarControllerV2.Player.transform.position.z > z + 50);
 	}
 
 	[Fact]

@@ -41,6 +41,13 @@ public class MainMenuTests
 	}
 
 	[Fact]
+	public void QuitEndsTheRun()
+	{
+		Play.Run("wait 11");
+		Assert.False(Host.Execute("click Quit"));
+	}
+
+	[Fact]
 	public void NextOpensTheLevelSelectAndItsBackButtonReturnsToTheMainPanel()
 	{
 		Play.ToStages();
