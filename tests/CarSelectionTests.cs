@@ -82,7 +82,7 @@ public class CarSelectionTests
 	/// <summary>A player whose saved score is points taps stage 1.</summary>
 	static void ToGarageWithScore(float points)
 	{
-		Play.RunSaved(() => PlayerPrefs.SetFloat("Points", points), "wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage1", "wait 0.5");
+		Play.RunSaved(() => PlayerPrefs.SetFloat("Points", points), Play.Then(Play.GaragePath, "wait 0.5"));
 	}
 
 	static bool LockShown() { return GameObject.Find("Lock").GetComponent<GUITexture>().texture != null; }

@@ -69,8 +69,7 @@ public class LevelTests
 		Assert.Equal("ScoreAnim", Find("ScorePanel").GetComponent<Animator>().state);
 
 		// A saved score gains only the pass's bonus.
-		Play.RunSaved(() => PlayerPrefs.SetFloat("Points", 25), "wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage1",
-			"click SelectButton", "wait 0.1", "click ButtonControl", "tap TapToStart", "wait 3.1", "drive 100", "wait 3");
+		Play.RunSaved(() => PlayerPrefs.SetFloat("Points", 25), Play.Then(Play.DrivingPath, "drive 100", "wait 3"));
 		Assert.Equal(25 + 14.21f, PlayerPrefs.GetFloat("Points"));
 	}
 

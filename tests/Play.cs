@@ -54,29 +54,27 @@ public static class Play
 		return output.ToString();
 	}
 
-	/// <summary>A new player opens the stage screen: the loading ends, then Play, the mode and Next.</summary>
-	public static string ToStages(params string[] more)
-	{
-		return Run("wait 11", "click PlayButton", "click SnowButton", "click NextButton") + More(more);
-	}
+	/// <summary>What a new player types to open the stage screen: the loading ends, then Play, the mode and Next.</summary>
+	public static readonly string[] StagesPath = { "wait 11", "click PlayButton", "click SnowButton", "click NextButton" };
 
-	/// <summary>A new player taps stage 1 and arrives in the garage.</summary>
-	public static string ToGarage(params string[] more)
-	{
-		return ToStages("tap Stage1") + More(more);
-	}
+	/// <summary>Then taps stage 1 and arrives in the garage.</summary>
+	public static readonly string[] GaragePath = Then(StagesPath, "tap Stage1");
 
-	/// <summary>A new player taps stage 1, selects car 1 in the garage and arrives in "Level".</summary>
-	public static string ToLevel(params string[] more)
-	{
-		return ToGarage("click SelectButton") + More(more);
-	}
+	/// <summary>Then selects car 1 and arrives in "Level".</summary>
+	public static readonly string[] LevelPath = Then(GaragePath, "click SelectButton");
 
-	/// <summary>In "Level": the control choice, the tap to start and the countdown to GO.</summary>
-	public static string Driving(params string[] more)
-	{
-		return ToLevel(new[] { "wait 0.1", "click ButtonControl", "tap TapToStart", "wait 3.1" }.Concat(more).ToArray());
-	}
+	/// <summary>Then, in "Level": the control choice, the tap to start and the countdown to GO.</summary>
+	public static readonly string[] DrivingPath = Then(LevelPath, "wait 0.1", "click ButtonControl", "tap TapToStart", "wait 3.1");
+
+	public static string[] Then(string[] path, params string[] more) { return path.Concat(more).ToArray(); }
+
+	public static string ToStages(params string[] more) { return Run(Then(StagesPath, more)); }
+
+	public static string ToGarage(params string[] more) { return Run(Then(GaragePath, more)); }
+
+	public static string ToLevel(params string[] more) { return Run(Then(LevelPath, more)); }
+
+	public static string Driving(params string[] more) { return Run(Then(DrivingPath, more)); }
 
 	/// <summary>Types more commands into the running game.</summary>
 	public static string More(params string[] commands)
