@@ -457,6 +457,7 @@ public class ButtonScript : MonoBehaviour
 
 
 		RCCCarControllerV2.Player.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.None;
+		RCCCarControllerV2.Player.GetComponent<BoxCollider>().enabled = true;
 
 
 		PanelHandling.Instance.Continue.gameObject.SetActive(false);

@@ -78,6 +78,8 @@ public class CrashTests
 		float z = RCCCarControllerV2.Player.transform.position.z;
 		Play.More("drive 100", "wait 3");
 		Assert.True(RCCCarControllerV2.Player.transform.position.z > z + 50);
+		Play.More("drive 120", "wait 15");
+		Assert.NotNull(Find("LevelCompletePanel"));
 	}
 
 	[Fact]
