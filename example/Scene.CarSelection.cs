@@ -34,7 +34,7 @@ public static partial class Scenes
 			point.transform.LookAt(car.transform);
 			Host.Set(garage, "Car" + n, car);
 			Host.Set(garage, "Car" + n + "CamPos", point);
-			Host.Set(info, "Car" + n + "Range", new[] { 0.3f + 0.08f * i, 0.25f + 0.09f * i, 0.4f + 0.07f * i });
+			Host.Set(info, "Car" + n + "Range", new[] { 0.3f + 0.08f * i, 0.9f - 0.09f * i, 0.4f + 0.07f * i });
 			GameObject tyre = Host.Obj("Tyre", car);
 			tyre.transform.localEulerAngles = new Vector3(0, 20, 0);
 			Host.Obj("FrontWheel", car).AddComponent<TyreRotation>().Tyre = tyre;

@@ -834,13 +834,11 @@ public class ButtonScript : MonoBehaviour
 
 		for (int i = 0; i < TruckFrontLights.Length; i++)
 		{
-			// activeInHierarchy is false when a parent is inactive. In that case the light is
-			// switched on here even if it was already active itself.
-			if (TruckFrontLights[i].gameObject.activeInHierarchy)
+			if (TruckFrontLights[i].gameObject.activeSelf)
 			{
 				TruckFrontLights[i].gameObject.SetActive(false);
 			}
-			else if (!TruckFrontLights[i].gameObject.activeInHierarchy)
+			else if (!TruckFrontLights[i].gameObject.activeSelf)
 			{
 				TruckFrontLights[i].gameObject.SetActive(true);
 			}

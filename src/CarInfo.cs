@@ -29,14 +29,16 @@ public class CarInfo : MonoBehaviour {
 	}
 
 	void Update () {
+		Up = false;
+		Down = false;
 		// Every frame, each of the three bars steps toward the value for the car shown by
 		// CounterForCar. Each CarNRange array needs at least 3 entries: index 0 drives Bar1, 1
 		// drives Bar2 and 2 drives Bar3.
 		if (Button_Which_Show_Car_OneByOne.CounterForCar == 0) {
 			if (Bar1.fillAmount != Car1Range [0]) {
 				// Moving down is allowed only while Up is false, and moving up only while Down is
-				// false. Both flags are static and nothing in this class clears them, so the
-				// direction that starts first keeps blocking the other one.
+				// false. Both flags are cleared at the start of each frame, so a bar that moves the
+				// other way waits until the bars before it have arrived.
 				if (Bar1.fillAmount > Car1Range [0] && Up == false) {
 					Down = true;
 					// The step is 1/time of a full bar per second. With time = 0.5 and deltaTime =

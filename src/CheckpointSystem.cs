@@ -46,14 +46,14 @@ public class CheckpointSystem : MonoBehaviour {
     }
 
     /// <summary>
-    /// Maps CarSpeed to a fill rate. Bands overlap at 10 and leave gaps between whole numbers above
-    /// it, such as 20 to 21; speeds in a gap or above 220 fall to the last branch, and negative
-    /// speeds do too.
+    /// Maps CarSpeed to a fill rate. Each band starts just above the one before it (the first two
+    /// overlap at 10), so fractional speeds such as 20.5 take the higher band; speeds up to 10,
+    /// reversing included, take the first, and only speeds above 220 fall to the last branch.
     /// </summary>
     float ReturnSpeed()
     {
         //FIRST STAGE
-        if ((RCCCarControllerV2.CarSpeed >= 0) && (RCCCarControllerV2.CarSpeed <= 10))
+        if (RCCCarControllerV2.CarSpeed <= 10)
         {
             return 0.0000009f;
         }
@@ -61,129 +61,128 @@ public class CheckpointSystem : MonoBehaviour {
         {
             return 0.000001f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 21) && (RCCCarControllerV2.CarSpeed <= 30))
+        else if ((RCCCarControllerV2.CarSpeed > 20) && (RCCCarControllerV2.CarSpeed <= 30))
         {
             return 0.000002f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 31) && (RCCCarControllerV2.CarSpeed <= 40))
+        else if ((RCCCarControllerV2.CarSpeed > 30) && (RCCCarControllerV2.CarSpeed <= 40))
         {
             return 0.000003f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 41) && (RCCCarControllerV2.CarSpeed <= 50))
+        else if ((RCCCarControllerV2.CarSpeed > 40) && (RCCCarControllerV2.CarSpeed <= 50))
         {
             return 0.000004f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 51) && (RCCCarControllerV2.CarSpeed <= 60))
+        else if ((RCCCarControllerV2.CarSpeed > 50) && (RCCCarControllerV2.CarSpeed <= 60))
         {
             return 0.000005f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 61) && (RCCCarControllerV2.CarSpeed <= 70))
+        else if ((RCCCarControllerV2.CarSpeed > 60) && (RCCCarControllerV2.CarSpeed <= 70))
         {
             return 0.000006f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 71) && (RCCCarControllerV2.CarSpeed <= 80))
+        else if ((RCCCarControllerV2.CarSpeed > 70) && (RCCCarControllerV2.CarSpeed <= 80))
         {
             return 0.000007f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 81) && (RCCCarControllerV2.CarSpeed <= 90))
+        else if ((RCCCarControllerV2.CarSpeed > 80) && (RCCCarControllerV2.CarSpeed <= 90))
         {
             return 0.000008f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 91) && (RCCCarControllerV2.CarSpeed <= 100))
+        else if ((RCCCarControllerV2.CarSpeed > 90) && (RCCCarControllerV2.CarSpeed <= 100))
         {
             return 0.000009f;
         }
 
         //2nd Stage
-        else if ((RCCCarControllerV2.CarSpeed >= 101) && (RCCCarControllerV2.CarSpeed <= 105))
+        else if ((RCCCarControllerV2.CarSpeed > 100) && (RCCCarControllerV2.CarSpeed <= 105))
         {
             return 0.00001f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 106) && (RCCCarControllerV2.CarSpeed <= 110))
+        else if ((RCCCarControllerV2.CarSpeed > 105) && (RCCCarControllerV2.CarSpeed <= 110))
         {
             return 0.00002f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 111) && (RCCCarControllerV2.CarSpeed <= 115))
+        else if ((RCCCarControllerV2.CarSpeed > 110) && (RCCCarControllerV2.CarSpeed <= 115))
         {
             return 0.00003f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 116) && (RCCCarControllerV2.CarSpeed <= 120))
+        else if ((RCCCarControllerV2.CarSpeed > 115) && (RCCCarControllerV2.CarSpeed <= 120))
         {
             return 0.00004f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 121) && (RCCCarControllerV2.CarSpeed <= 125))
+        else if ((RCCCarControllerV2.CarSpeed > 120) && (RCCCarControllerV2.CarSpeed <= 125))
         {
             return 0.00005f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 126) && (RCCCarControllerV2.CarSpeed <= 130))
+        else if ((RCCCarControllerV2.CarSpeed > 125) && (RCCCarControllerV2.CarSpeed <= 130))
         {
             return 0.00006f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 131) && (RCCCarControllerV2.CarSpeed <= 135))
+        else if ((RCCCarControllerV2.CarSpeed > 130) && (RCCCarControllerV2.CarSpeed <= 135))
         {
             return 0.00007f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 136) && (RCCCarControllerV2.CarSpeed <= 140))
+        else if ((RCCCarControllerV2.CarSpeed > 135) && (RCCCarControllerV2.CarSpeed <= 140))
         {
             return 0.00008f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 141) && (RCCCarControllerV2.CarSpeed <= 145))
+        else if ((RCCCarControllerV2.CarSpeed > 140) && (RCCCarControllerV2.CarSpeed <= 145))
         {
             return 0.0001f;
         }
         //3rd Stage
-        else if ((RCCCarControllerV2.CarSpeed >= 146) && (RCCCarControllerV2.CarSpeed <= 150))
+        else if ((RCCCarControllerV2.CarSpeed > 145) && (RCCCarControllerV2.CarSpeed <= 150))
         {
             return 0.0003f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 151) && (RCCCarControllerV2.CarSpeed <= 155))
+        else if ((RCCCarControllerV2.CarSpeed > 150) && (RCCCarControllerV2.CarSpeed <= 155))
         {
             return 0.0004f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 156) && (RCCCarControllerV2.CarSpeed <= 160))
+        else if ((RCCCarControllerV2.CarSpeed > 155) && (RCCCarControllerV2.CarSpeed <= 160))
         {
             return 0.0005f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 161) && (RCCCarControllerV2.CarSpeed <= 165))
+        else if ((RCCCarControllerV2.CarSpeed > 160) && (RCCCarControllerV2.CarSpeed <= 165))
         {
             return 0.0006f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 166) && (RCCCarControllerV2.CarSpeed <= 170))
+        else if ((RCCCarControllerV2.CarSpeed > 165) && (RCCCarControllerV2.CarSpeed <= 170))
         {
             return 0.0007f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 171) && (RCCCarControllerV2.CarSpeed <= 175))
+        else if ((RCCCarControllerV2.CarSpeed > 170) && (RCCCarControllerV2.CarSpeed <= 175))
         {
             return 0.0008f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 176) && (RCCCarControllerV2.CarSpeed <= 180))
+        else if ((RCCCarControllerV2.CarSpeed > 175) && (RCCCarControllerV2.CarSpeed <= 180))
         {
             return 0.0009f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 181) && (RCCCarControllerV2.CarSpeed <= 185))
+        else if ((RCCCarControllerV2.CarSpeed > 180) && (RCCCarControllerV2.CarSpeed <= 185))
         {
             return 0.0009f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 186) && (RCCCarControllerV2.CarSpeed <= 190))
+        else if ((RCCCarControllerV2.CarSpeed > 185) && (RCCCarControllerV2.CarSpeed <= 190))
         {
             return 0.0009f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 191) && (RCCCarControllerV2.CarSpeed <= 200))
+        else if ((RCCCarControllerV2.CarSpeed > 190) && (RCCCarControllerV2.CarSpeed <= 200))
         {
             return 0.0009f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 201) && (RCCCarControllerV2.CarSpeed <= 210))
+        else if ((RCCCarControllerV2.CarSpeed > 200) && (RCCCarControllerV2.CarSpeed <= 210))
         {
             return 0.0009f;
         }
-        else if ((RCCCarControllerV2.CarSpeed >= 211) && (RCCCarControllerV2.CarSpeed <= 220))
+        else if ((RCCCarControllerV2.CarSpeed > 210) && (RCCCarControllerV2.CarSpeed <= 220))
         {
             return 0.0009f;
         }
         else
         {
-            // Any speed not caught by a band, including fractional values between bands, gets this
-            // rate.
+            // Any speed above 220 gets this rate.
             return 0.006f;
         }
 

@@ -113,8 +113,10 @@ public class DisableLoadingPanel : MonoBehaviour
         if (GetComponent<Slider>().value >= 1 )
         {
             // Removes the object named "One shot audio", which is the name Unity gives sounds
-            // played through PlayClipAtPoint, before the menu opens.
-            Destroy(GameObject.Find("One shot audio").gameObject);
+            // played through PlayClipAtPoint, before the menu opens, if that sound still plays.
+            GameObject oneShotAudio = GameObject.Find("One shot audio");
+            if (oneShotAudio != null)
+                Destroy(oneShotAudio);
             DisableLoadingPanelFunc();
 
         }

@@ -2,11 +2,11 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 
 /// <summary>
-/// Horn button; the static flag blocks new presses until the delayed release runs.
+/// Horn button; the flag blocks new presses until the delayed release runs.
 /// </summary>
 public class HornButton : MonoBehaviour , IPointerDownHandler, IPointerUpHandler
 {
-    public static bool pressing = true;
+    public bool pressing = true;
     public void OnPointerDown(PointerEventData eventData)
     {
         

@@ -113,6 +113,7 @@ public class IndicatorAfterSomeTime : MonoBehaviour {
             {
                 Cars[RandomNumber].GetComponent<CanTurnLeftOrRight>().Checking();
                 Cars[RandomNumber].GetComponent<CanTurnLeftOrRight>().RandomIndicator = true;
+                counter = 0;
                 LoopAgain = false;
             }
         }

@@ -73,6 +73,7 @@ public class NearPoint : MonoBehaviour {
 					CheckCombo = 0;
 					TimerInt = TimerValue;
 					RunTimer = true;
+					GUITEXTEFFECT.Combo = 0;
 				}
 
 		// Point is ScoreAtSpeed.Counting plus the band bonus, but the popup shows only the bonus.
@@ -146,7 +147,7 @@ public class NearPoint : MonoBehaviour {
 				PlayerPrefs.SetFloat ("Points", Point);
 				GUITEXTEFFECT.Instance.Point ("+35.21", new Color (0, 255, 0), gameObject);
 		}
-			else
+			else if(RCCCarControllerV2.SpeedStatic > 160)
 			{
 				if (CheckCombo == 4 && TimerInt > 1) 
 				{

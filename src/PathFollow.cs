@@ -167,9 +167,7 @@ public class PathFollow : MonoBehaviour
 
                 }
               
-                // Swaps to the other folder's nodes but keeps currentPoint, so both folders need
-                // about the same node count, or the index can go past the end before the wrap
-                // check runs.
+                // Swaps to the other folder's nodes but keeps currentPoint.
                 path = PathFolder2.GetComponentsInChildren<Transform>();
               
                 checkingOnWhichPath = 2;
@@ -258,6 +256,10 @@ public class PathFollow : MonoBehaviour
                     checkingOnWhichPath = 1;
                 }
 
+            // The new lane may have fewer nodes, and stepping on may pass its last node; either
+            // way the car starts from node 1 again, as at the end of a path.
+            if (currentPoint >= path.Length)
+                currentPoint = 1;
             // we follow node by node, we get the distance between
             // the enemy and the node
             float distanceSqr = Vector3.Distance(path[currentPoint].transform.position, transform.position);
@@ -265,6 +267,8 @@ public class PathFollow : MonoBehaviour
             {
                 currentPoint++;
             }
+            if (currentPoint >= path.Length)
+                currentPoint = 1;
             ChangePath = false;
 
         }

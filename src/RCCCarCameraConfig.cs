@@ -12,7 +12,9 @@ public class RCCCarCameraConfig : MonoBehaviour
     void OnEnable()
     {
 
-        // Throws if no RCCCarCamera exists in the scene, before the null check below.
+        // A scene with no RCCCarCamera has nothing to set.
+        if (!FindObjectOfType<RCCCarCamera>())
+            return;
         Camera cam = FindObjectOfType<RCCCarCamera>().GetComponent<Camera>();
 
         if (!cam)

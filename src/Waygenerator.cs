@@ -121,10 +121,14 @@ public class Waygenerator : MonoBehaviour {
     }
     void GenerateEnvironemt()
     {
-        // Wraps past the end back to 0.
+        // Wraps past the end back to 0, and below 0 to the last segment.
         if (counter >= WaysStatic.Length)
         {
             counter = 0;
+        }
+        else if (counter < 0)
+        {
+            counter = WaysStatic.Length - 1;
         }
 
 

@@ -234,9 +234,9 @@ namespace UnityEngine
 			}
 			else
 			{
-				Component c = (Component)o;
-				c.destroyed = true;
-				c.gameObject.components.Remove(c);
+				o.destroyed = true;
+				Component c = o as Component;
+				if (c != null) c.gameObject.components.Remove(c);
 			}
 		}
 

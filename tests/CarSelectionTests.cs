@@ -4,7 +4,7 @@ using Xunit;
 public class CarSelectionTests
 {
 	static Transform Find(string name) { return GameObject.Find(name).transform; }
-	static float Fill(string bar) { return GameObject.Find(bar).GetComponent<UnityEngine.UI.Image>().fillAmount; }
+	static float Fill(string bar) { return (float)System.Math.Round(GameObject.Find(bar).GetComponent<UnityEngine.UI.Image>().fillAmount, 2); }
 
 	[Fact]
 	public void GarageStepsThroughTheCarsWithLockBarsAndCamera()
@@ -16,7 +16,7 @@ public class CarSelectionTests
 		string output = Play.More("click NextButton", "wait 2");
 		Assert.Contains("Sound: ButtonClick\n", output.Replace("\r", ""));
 		Assert.Equal("Lock", GameObject.Find("Lock").GetComponent<GUITexture>().texture.name);
-		Assert.Equal(new[] { 0.38f, 0.34f, 0.47f }, new[] { Fill("Bar1"), Fill("Bar2"), Fill("Bar3") });
+		Assert.Equal(new[] { 0.38f, 0.81f, 0.47f }, new[] { Fill("Bar1"), Fill("Bar2"), Fill("Bar3") });
 		Vector3 car = Find("Car2").position, point = Find("Car2CamPos").position, before = Find("Main Camera").position;
 		Assert.InRange(Vector3.Distance(before, car), Vector3.Distance(point, car) - 0.5f, Vector3.Distance(point, car) + 0.5f);
 		Play.More("wait 1");

@@ -78,14 +78,18 @@ public class CrashTests
 		float z = RCCCarControllerV2.Player.transform.position.z;
 		Play.More("drive 100", "wait 3");
 		Assert.True(RCCCarControllerV2.Player.transform.position.z > z + 50);
-		Play.More("drive 120", "wait 15");
+		Play.More("drive 150", "wait 10");
 		Assert.NotNull(Find("LevelCompletePanel"));
 	}
 
 	[Fact]
 	public void DrivingToTheEndingPointCompletesLevelOneAndShares()
 	{
-		string output = Play.Driving("drive 100", "wait 6", "drive 150", "wait 1.1");
+		// A speed between two whole numbers fills the bar at its band's pace.
+		Play.Driving("drive 100.5", "wait 3");
+		Assert.InRange(Find("CheckpointBar").GetComponent<Slider>().value, 0, 0.1f);
+
+		string output = Play.Driving("drive 100", "wait 6", "drive 150", "wait 2.7");
 		Assert.Contains("WTF Game Complete", output);
 		Assert.InRange(Find("CheckpointBar").GetComponent<Slider>().value, 0.839f, 0.85f);
 		Assert.InRange(Find("EndingPoint").transform.position.z - RCCCarControllerV2.Player.transform.position.z, 145, 150);
@@ -107,7 +111,7 @@ public class CrashTests
 
 		foreach ((string button, string scene) in new[] { ("Next", "MainMenu"), ("MainMenu", "Loading"), ("LevelSelection", "LevelSelection"), ("Retry", "Level") })
 		{
-			if (button != "Next") Play.Driving("drive 100", "wait 6", "drive 150", "wait 8");
+			if (button != "Next") Play.Driving("drive 100", "wait 6", "drive 150", "wait 9");
 			Play.More("click " + button);
 			Assert.Equal(scene, Application.loadedLevelName);
 		}

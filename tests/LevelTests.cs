@@ -68,6 +68,10 @@ public class LevelTests
 		Assert.Contains("Sound: Score", output);
 		Assert.Equal("ScoreAnim", Find("ScorePanel").GetComponent<Animator>().state);
 
+		// A pass at 70 km/h or below earns nothing.
+		Assert.DoesNotContain("PointText: text \"+", Driving("drive 65", "wait 7", "show"));
+		Assert.Equal(0, PlayerPrefs.GetFloat("Points"));
+
 		// A saved score gains only the pass's bonus.
 		Play.RunSaved(() => PlayerPrefs.SetFloat("Points", 25), Play.Then(Play.DrivingPath, "drive 100", "wait 3"));
 		Assert.Equal(25 + 14.21f, PlayerPrefs.GetFloat("Points"));
@@ -137,7 +141,7 @@ public class LevelTests
 	[Fact]
 	public void AfterLevelOneTheSecondStagePlaysAsLevelTwo()
 	{
-		Driving("drive 100", "wait 6", "drive 150", "wait 8");
+		Driving("drive 100", "wait 6", "drive 150", "wait 9");
 		Assert.Equal(1, PlayerPrefs.GetInt("WhichLevel1"));
 		Play.More("click Next", "wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage2", "wait 0.5", "click SelectButton", "wait 0.1");
 		Assert.Equal("Level", Application.loadedLevelName);
@@ -169,5 +173,11 @@ public class LevelTests
 		for (int i = 0; i < 4; i++) Play.More("drive 100", "wait 6");
 		Assert.InRange(RCCCarControllerV2.Player.transform.position.z, 500, 960);
 		Assert.Equal(960, Find("Green").transform.position.z);
+
+		// With each way repeated three times, the count steps back below the first way after the last one wraps.
+		Waygenerator.HowManyTimeRepeatStatic = 3;
+		for (int i = 0; i < 9; i++) Play.More("drive 100", "wait 6");
+		Assert.InRange(RCCCarControllerV2.Player.transform.position.z, 1940, 2420);
+		Assert.Equal(2400, Find("Green-2").transform.position.z);
 	}
 }

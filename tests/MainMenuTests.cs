@@ -21,6 +21,12 @@ public class MainMenuTests
 		Assert.Equal(1, Count(output, "AdsManager: ShowInterstitial"));
 		Assert.False(Shown("LoadingPanel"));
 		Assert.True(Shown("MainPanel"));
+
+		// The four sounds have ended (and gone) before the bar fills: the menu still opens.
+		Play.Run("wait 8");
+		for (int i = 0; i < 4; i++) { Object.Destroy(GameObject.Find("One shot audio")); Play.More("wait 0.02"); }
+		Play.More("wait 3");
+		Assert.True(Shown("MainPanel"));
 	}
 
 	[Fact]
