@@ -111,7 +111,7 @@ public class CrashTests
 
 		foreach ((string button, string scene) in new[] { ("Next", "MainMenu"), ("MainMenu", "Loading"), ("LevelSelection", "LevelSelection"), ("Retry", "Level") })
 		{
-			if (button != "Next") Play.Driving("drive 100", "wait 6", "drive 150", "wait 9");
+			if (button != "Next") Play.Run(Play.LevelOneCompletePath);
 			Play.More("click " + button);
 			Assert.Equal(scene, Application.loadedLevelName);
 		}

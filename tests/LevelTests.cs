@@ -141,7 +141,7 @@ public class LevelTests
 	[Fact]
 	public void AfterLevelOneTheSecondStagePlaysAsLevelTwo()
 	{
-		Driving("drive 100", "wait 6", "drive 150", "wait 9");
+		Play.Run(Play.LevelOneCompletePath);
 		Assert.Equal(1, PlayerPrefs.GetInt("WhichLevel1"));
 		Play.More("click Next", "wait 11", "click PlayButton", "click SnowButton", "click NextButton", "tap Stage2", "wait 0.5", "click SelectButton", "wait 0.1");
 		Assert.Equal("Level", Application.loadedLevelName);

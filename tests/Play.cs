@@ -66,6 +66,9 @@ public static class Play
 	/// <summary>Then, in "Level": the control choice, the tap to start and the countdown to GO.</summary>
 	public static readonly string[] DrivingPath = Then(LevelPath, "wait 0.1", "click ButtonControl", "tap TapToStart", "wait 3.1");
 
+	/// <summary>Then drives through level 1 to its finish, which completes it.</summary>
+	public static readonly string[] LevelOneCompletePath = Then(DrivingPath, "drive 100", "wait 6", "drive 150", "wait 9");
+
 	public static string[] Then(string[] path, params string[] more) { return path.Concat(more).ToArray(); }
 
 	public static string ToStages(params string[] more) { return Run(Then(StagesPath, more)); }
