@@ -15,7 +15,7 @@ public static partial class Scenes
 
 		Host.Sounds();
 
-		// Job 9: the level's setup. LevelManager starts before ButtonScript and CountDown3To1, whose pause
+		// The level's setup. LevelManager starts before ButtonScript and CountDown3To1, whose pause
 		// is the time scale that stands; the traffic manager starts before the endless road's triggers.
 		LevelManager level = Host.Obj("LevelManager").AddComponent<LevelManager>();
 		IndicatorAfterSomeTime indicator = Host.Obj("TrafficManager").AddComponent<IndicatorAfterSomeTime>();
@@ -43,7 +43,7 @@ public static partial class Scenes
 			level.LevelsCheckpoint[i] = Host.Obj("Checkpoint" + (i + 1), environment, false);
 		At(Box(Host.Obj("Wall"), 1, 20, true), 3.2f, 1.17f, 60).AddComponent<WallCollisionWithPlayer>();
 
-		// Job 12: the endless road: entering a segment's trigger moves the next segment ahead.
+		// The endless road: entering a segment's trigger moves the next segment ahead.
 		string[] ways = { "Green", "Green-2" };
 		GameObject[] segments = new GameObject[ways.Length];
 		for (int i = 0; i < ways.Length; i++)
@@ -173,7 +173,7 @@ public static partial class Scenes
 		pathCar.PathFolder2 = lanes[1];
 		pathCar.transform.position = new Vector3(-6.08f, 1.17f, 1050);
 
-		// Job 15: the chase camera follows the chosen, owned car.
+		// The chase camera follows the chosen, owned car.
 		GameObject mainCamera = Host.Obj("RCCMainCamera", 1.99f, 5, -10);
 		mainCamera.AddComponent<Camera>();
 		RCCCarCamera chase = mainCamera.AddComponent<RCCCarCamera>();
@@ -182,7 +182,7 @@ public static partial class Scenes
 		for (int n = 1; n <= 10; n++)
 			Host.Set(chase, "Car" + n, cars[n - 1].transform);
 
-		// Job 10: the banner pause, the control choice, the tap to start and the countdown.
+		// The banner pause, the control choice, the tap to start and the countdown.
 		ButtonScript buttons = canvas.AddComponent<ButtonScript>();
 		PanelHandling panels = canvas.AddComponent<PanelHandling>();
 		panels.Game = game;
@@ -211,7 +211,7 @@ public static partial class Scenes
 		briefing.AddComponent<GUIText>();
 		briefing.AddComponent<TypeWriterEffectScript>();
 
-		// Jobs 13, 14, 11 and 18: the game panel's controls, hidden until the countdown's GO
+		// The game panel's controls, hidden until the countdown's GO
 		// (the last two stay hidden in endless mode).
 		GameObject checkpointBar = Host.Obj("CheckpointBar", game);
 		checkpointBar.AddComponent<Slider>();
@@ -233,7 +233,7 @@ public static partial class Scenes
 		countDown.GameObjectsForDisabling = new[] { nitro.gameObject, hornButton.gameObject, Host.Button("PauseButton", buttons.Pause, game),
 			Host.Button("SettingButton", buttons.SettingButton, game), scorePanel, Host.Obj("Speedometer", game), checkpointBar, Host.Obj("CheckpointFlag", game) };
 
-		// Jobs 15 and 19: the cameras' buttons, the settings canvas and the lights.
+		// The cameras' buttons, the settings canvas and the lights.
 		buttons.CanvasObj = Host.Obj("SettingCanvas", null, false);
 		GameObject settingPanel = Host.Obj("SettingPanel", buttons.CanvasObj);
 		settingPanel.AddComponent<Animator>();
@@ -250,7 +250,7 @@ public static partial class Scenes
 		buttons.KrazCamera = carViews[2];
 		buttons.MercedesCamera = carViews[3];
 
-		// Jobs 16 to 19: continue, game over, level complete, pause and quit.
+		// Continue, game over, level complete, pause and quit.
 		continueBar.AddComponent<ContinueTime>().Speed = 1;
 		Host.Button("RwardedVideoButton", buttons.RwardedVideoButton, panels.Continue);
 		Host.Button("No", buttons.No, panels.Continue);
@@ -285,7 +285,7 @@ public static partial class Scenes
 		screens.Setting = settingPanel;
 		screens.CanvasesWhichYouWantToDisable = new[] { game, rcc };
 
-		// Job 9: the level points; LevelsHandler also hides game over.
+		// The level points; LevelsHandler also hides game over.
 		GameObject levelPoints = Host.Obj("LevelPoints");
 		LevelsHandler levels = Host.Obj("LevelsHandler", levelPoints).AddComponent<LevelsHandler>();
 		levels.GameOver = panels.GameOver;

@@ -19,7 +19,7 @@ public static partial class Scenes
 		next.MainCanvas = canvas;
 		next.LevelSelection = levelSelection;
 
-		// Job 2: the loading panel.
+		// The loading panel.
 		GameObject loading = Host.Obj("LoadingPanel", canvas);
 		GameObject mainPanel = Host.Obj("MainPanel", canvas, false);
 		DisableLoadingPanel slider = Host.Obj("Slider", loading).AddComponent<DisableLoadingPanel>();
@@ -36,7 +36,7 @@ public static partial class Scenes
 		tip.AddComponent<Text>();
 		tip.AddComponent<RandomTextAtLoading>();
 
-		// Job 3: the main menu and the mode panel.
+		// The main menu and the mode panel.
 		GameObject mode = Host.Obj("ModePanel", canvas, false);
 		GameObject selectPanel = Host.Obj("SelectPanel", canvas, false);
 		GameObject snowPanel = Host.Obj("SnowPanel", selectPanel, false);
@@ -78,7 +78,7 @@ public static partial class Scenes
 		lockLogic.LookTexture = Host.Tex("Lock");
 		lockLogic.EnableTexture = Host.Tex("Endless");
 
-		// Job 4: Next opens the level select; its back button returns to the main panel.
+		// Next opens the level select; its back button returns to the main panel.
 		Host.Button("NextButton", canvas.AddComponent<MenuButtons>().NextButton, snowPanel);
 		GameObject back = Host.Obj("BackButton", levelSelection);
 		Host.GuiTexture(back, 0.08f, 0.9f, Host.Tex("Back"));
@@ -89,7 +89,7 @@ public static partial class Scenes
 		backScript.MainPanel = mainPanel;
 		backScript.SelectLevelPanel = levelSelection;
 
-		// Job 5: eight stages on "Carrier", kept enabled by EnableStagesScript.
+		// Eight stages on "Carrier", kept enabled by EnableStagesScript.
 		GameObject carrier = Host.Obj("Carrier", levelSelection);
 		levelSelection.AddComponent<EnableStagesScript>().EnableScript = carrier;
 		StagesEnables1 stages = carrier.AddComponent<StagesEnables1>();

@@ -4,8 +4,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Jobs 16 to 19 on the Level scene: TrafficCar2 sits ahead in the player's lane and is hit about
-// 7.2 s after `drive 80` and 3.5 s after `drive 130`.
+// Crash, continue, level complete, pause and quit on the Level scene: TrafficCar2 sits ahead in
+// the player's lane and is hit about 7.2 s after `drive 80` and 3.5 s after `drive 130`.
 public class CrashTests
 {
 	static GameObject Find(string name) { return GameObject.Find(name); }
