@@ -46,7 +46,7 @@ public class CountDown3To1 : MonoBehaviour {
 			if(Once)
 			{
 			txt.text = "GO"; EnableGameObject(); Once = false;
-			Invoke ("FUNC", 0.5f);
+			Invoke ("RemoveCountdown", 0.5f);
 			}
 		}
 
@@ -105,7 +105,7 @@ public class CountDown3To1 : MonoBehaviour {
 	}
 
 	// Remove countdown and disable necessary game objects.
-	private void FUNC()
+	private void RemoveCountdown()
 	{
 	txt.text = string.Empty; GetComponent<CountDown3To1>().enabled = false;
 	}

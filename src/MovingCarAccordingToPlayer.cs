@@ -113,7 +113,7 @@ public class MovingCarAccordingToPlayer : MonoBehaviour {
 			}
 			
 			// Tags are restored after a delay so the respawn move itself is not counted as a pass.
-			Invoke ("LateFunc", 2.0f);
+			Invoke ("RestoreTags", 2.0f);
 
 
 		}
@@ -203,7 +203,7 @@ public class MovingCarAccordingToPlayer : MonoBehaviour {
 		Temp.z = BiggestZ + ZValue ();
 		RunIf = true;
 	}
-	void LateFunc () 
+	void RestoreTags () 
 	{ 
 		for(int i=0;i<NearPoint.Length;i++)
 		{

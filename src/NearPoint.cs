@@ -27,8 +27,8 @@ public class NearPoint : MonoBehaviour {
 		if (col.GetComponent<RCCCarControllerV2> () != null) 
 		{
 			
-			// The half second lets the car's tags settle before Func checks them.
-			Invoke ("Func",0.5f);
+			// The half second lets the car's tags settle before AwardPassPoints checks them.
+			Invoke ("AwardPassPoints",0.5f);
 
 
 		}
@@ -47,7 +47,7 @@ public class NearPoint : MonoBehaviour {
 			}
 		}
 	}
-	void Func()
+	void AwardPassPoints()
 	{
 		// Scores only when the parent's parent is tagged TrafficCar, the player is tagged and this
 		// point still holds the Coins tag.
