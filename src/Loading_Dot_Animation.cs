@@ -15,10 +15,10 @@ public class Loading_Dot_Animation : MonoBehaviour
     {
         TempPos = transform.localPosition;
         // The first step comes after 0.5 s and always goes to x = 0.
-        InvokeRepeating("Change_Dot_Postion", 0.5f, 0.5f);
+        InvokeRepeating("Change_Dot_Position", 0.5f, 0.5f);
     }
 	
-    void Change_Dot_Postion()
+    void Change_Dot_Position()
     {
         TempPos = transform.localPosition;
 

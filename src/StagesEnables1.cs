@@ -103,10 +103,10 @@ public class StagesEnables1 : MonoBehaviour
                     PlayerPrefs.SetInt("LevelSelected", 1);
                     print("LevelSelected: ---" + PlayerPrefs.GetInt("LevelSelected"));
 
-                    // Invoke defers LoadLevel instead of calling it now, so ChaneOpacity below
+                    // Invoke defers LoadLevel instead of calling it now, so ChangeOpacity below
                     // still runs first.
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[0]);
+                    ChangeOpacity(StagesObjects[0]);
                 }
                 else
                 {
@@ -118,7 +118,7 @@ public class StagesEnables1 : MonoBehaviour
                     print("LevelSelected: ---" + PlayerPrefs.GetInt("LevelSelected"));
 
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[0]);
+                    ChangeOpacity(StagesObjects[0]);
                 }
                 
             }
@@ -139,7 +139,7 @@ public class StagesEnables1 : MonoBehaviour
                     print("LEVEl1");
 
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[1]);
+                    ChangeOpacity(StagesObjects[1]);
                 }
             }
         }
@@ -155,7 +155,7 @@ public class StagesEnables1 : MonoBehaviour
                     PlayerPrefs.SetInt("LevelSelected", 3);
 
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[2]);
+                    ChangeOpacity(StagesObjects[2]);
                 }
             }
         }
@@ -171,7 +171,7 @@ public class StagesEnables1 : MonoBehaviour
                     PlayerPrefs.SetInt("LevelSelected", 4);
 
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[3]);
+                    ChangeOpacity(StagesObjects[3]);
                 }
             }
         }
@@ -186,7 +186,7 @@ public class StagesEnables1 : MonoBehaviour
                     PlayerPrefs.SetInt("Endless", 0);
                     PlayerPrefs.SetInt("LevelSelected", 5);
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[4]);
+                    ChangeOpacity(StagesObjects[4]);
                 }
             }
         }
@@ -201,7 +201,7 @@ public class StagesEnables1 : MonoBehaviour
                     PlayerPrefs.SetInt("Endless", 0);
                     PlayerPrefs.SetInt("LevelSelected", 6);
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[5]);
+                    ChangeOpacity(StagesObjects[5]);
                 }
             }
         }
@@ -215,7 +215,7 @@ public class StagesEnables1 : MonoBehaviour
                     PlayerPrefs.SetInt("Endless", 0);
                     PlayerPrefs.SetInt("LevelSelected", 7);
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[6]);
+                    ChangeOpacity(StagesObjects[6]);
                 }
             }
         }
@@ -229,7 +229,7 @@ public class StagesEnables1 : MonoBehaviour
                     PlayerPrefs.SetInt("Endless", 0);
                     PlayerPrefs.SetInt("LevelSelected", 8);
                     Invoke("LoadLevel", 0.0f);
-                    ChaneOpacity(StagesObjects[7]);
+                    ChangeOpacity(StagesObjects[7]);
                 }
             }
         }
@@ -266,7 +266,7 @@ public class StagesEnables1 : MonoBehaviour
     /// Keeps the color's RGB and sets only alpha to 0.4, dimming the touched stage. Nothing here
     /// restores it.
     /// </summary>
-    void ChaneOpacity(Transform Obj)
+    void ChangeOpacity(Transform Obj)
     {
         Color color = new Color();
          color = Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color;

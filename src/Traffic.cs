@@ -108,7 +108,7 @@ public class Traffic : MonoBehaviour
                     // timers is pending.
                     if (BackToNormal_Car_bool == true)
                     {
-                        Invoke("BackToNomal_Car", TurningTime);
+                        Invoke("BackToNormal_Car", TurningTime);
                         BackToNormal_Car_bool = false;
                         BackToNormal_StraightCar_bool = true;
 
@@ -351,7 +351,7 @@ public class Traffic : MonoBehaviour
 
     }
 
-    void BackToNomal_Car()
+    void BackToNormal_Car()
     {
         ChangePath = false;
     }
