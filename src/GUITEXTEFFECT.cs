@@ -8,7 +8,7 @@ using UnityEngine;
 public class GUITEXTEFFECT : MonoBehaviour {
 
 	public static GUITEXTEFFECT Instance =null;
-	private bool SomeThingCollideWithGoat;
+	private bool PointShown;
 	public UnityEngine.UI.Text TextForScore;
 	private  GameObject NameOfGameObjectWhichYouWantToUntagge;
     public GameObject CrashImgage;
@@ -68,7 +68,7 @@ public class GUITEXTEFFECT : MonoBehaviour {
         // Alpha is forced to 1 so the fade loop in Fade starts from fully visible.
         color2.a =1;
         GuiTextGameObject.GetComponent<GUIText>().material.color = color2;
-        SomeThingCollideWithGoat = true;
+        PointShown = true;
         // Untagging the object stops it scoring again.
         col.gameObject.tag = "Untagged";
         StartCoroutine(Fade(PointText, color1));
