@@ -268,12 +268,11 @@ public class StagesEnables1 : MonoBehaviour
     /// </summary>
     void ChangeOpacity(Transform Obj)
     {
-        Color color = new Color();
-         color = Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color;
+        Color color = Obj.GetComponent<GUITexture>().color;
         // Here you can change the color.
         color.a = 0.4f;
 
-        Obj.GetComponent<GUITexture>().GetComponent<GUITexture>().color = color; //Actual Change.
+        Obj.GetComponent<GUITexture>().color = color; //Actual Change.
     }
 
 }

@@ -157,15 +157,13 @@ public class Waygenerator : MonoBehaviour {
 
     void RandomEnvironmentFunc()
     {
-        var Temp = Random.Range(0, WaysStatic.Length);
-        counter = Temp;
+        counter = Random.Range(0, WaysStatic.Length);
 
         // Even draws are rejected, so counter ends odd. Ways needs at least two entries; with one,
         // only 0 can be drawn and the loop never ends.
-        while (Temp % 2 == 0)
+        while (counter % 2 == 0)
         {
-            Temp = Random.Range(0, WaysStatic.Length);
-            counter = Temp;
+            counter = Random.Range(0, WaysStatic.Length);
         }
     }
 
