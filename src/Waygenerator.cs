@@ -79,7 +79,7 @@ public class Waygenerator : MonoBehaviour {
                 }
 
                 counter++;
-                GenerateEnvironemt();
+                GenerateEnvironment();
                
             }
             else
@@ -91,7 +91,7 @@ public class Waygenerator : MonoBehaviour {
                 }
 
                 counter--;
-                GenerateEnvironemt();
+                GenerateEnvironment();
                 
             }
 
@@ -115,11 +115,11 @@ public class Waygenerator : MonoBehaviour {
                 RandomEnvironmentFunc();
             }
 
-            GenerateEnvironemt();
+            GenerateEnvironment();
 
         }
     }
-    void GenerateEnvironemt()
+    void GenerateEnvironment()
     {
         // Wraps past the end back to 0, and below 0 to the last segment.
         if (counter >= WaysStatic.Length)
