@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 /// values 0 to 7 map to Car1..Car8 and Car1CamPos..Car8CamPos.
 /// </summary>
 public class Button_Which_Show_Car_OneByOne : MonoBehaviour {
-    #region singelton
+    #region Fields
     public GameObject Car1CamPos, Car2CamPos, Car3CamPos, Car4CamPos, Car5CamPos, Car6CamPos, Car7CamPos,Car8CamPos;
     public GameObject Car1, Car2, Car3, Car4, Car5, Car6, Car7,Car8;
 

@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class NearPoint : MonoBehaviour {
 
-	public static float TimerInt = 15f;
+	public static float Timer = 15f;
 	public float TimerValue;
 
 	public static float Point;
@@ -14,9 +14,9 @@ public class NearPoint : MonoBehaviour {
 
 	void Awake()
 	{
-		// TimerInt is static, so the last NearPoint to wake sets the shared value from its own
+		// Timer is static, so the last NearPoint to wake sets the shared value from its own
 		// TimerValue.
-		TimerInt = TimerValue;
+		Timer = TimerValue;
 		Point = 0;
 		CheckCombo = 0;
 
@@ -40,8 +40,8 @@ public class NearPoint : MonoBehaviour {
 		{
 			// Counts down four times faster than real time, e.g. TimerValue 15 runs out in 3.75
 			// seconds.
-			TimerInt -= Time.deltaTime*4;
-			if (TimerInt <= 0) 
+			Timer -= Time.deltaTime*4;
+			if (Timer <= 0) 
 			{
 				RunTimer = false;
 			}
@@ -60,9 +60,9 @@ public class NearPoint : MonoBehaviour {
 		if(RCCCarControllerV2.SpeedStatic > 70 && RCCCarControllerV2.SpeedStatic <= 90)
 		{
 
-				// Two passes in a row in the same speed band while TimerInt is above 1 form a
+				// Two passes in a row in the same speed band while Timer is above 1 form a
 				// combo, after which CheckCombo goes to -1.
-				if (CheckCombo == 0 && TimerInt > 1) 
+				if (CheckCombo == 0 && Timer > 1) 
 				{
 					CheckCombo = -1;
 					RunTimer = false;
@@ -71,7 +71,7 @@ public class NearPoint : MonoBehaviour {
 				else 
 				{
 					CheckCombo = 0;
-					TimerInt = TimerValue;
+					Timer = TimerValue;
 					RunTimer = true;
 					GUITEXTEFFECT.Combo = 0;
 				}
@@ -86,7 +86,7 @@ public class NearPoint : MonoBehaviour {
 		}
 			else if(RCCCarControllerV2.SpeedStatic > 90 && RCCCarControllerV2.SpeedStatic <= 110)
 		{
-				if (CheckCombo == 1 && TimerInt > 1) 
+				if (CheckCombo == 1 && Timer > 1) 
 				{
 					CheckCombo = -1;
 					RunTimer = false;
@@ -95,7 +95,7 @@ public class NearPoint : MonoBehaviour {
 				else 
 				{
 					CheckCombo = 1;
-					TimerInt = TimerValue;
+					Timer = TimerValue;
 					RunTimer = true;
 					GUITEXTEFFECT.Combo = 0;
 				}
@@ -107,7 +107,7 @@ public class NearPoint : MonoBehaviour {
 		}
 			else if(RCCCarControllerV2.SpeedStatic > 110 && RCCCarControllerV2.SpeedStatic <= 130)
 		{
-				if (CheckCombo == 2 && TimerInt > 1) 
+				if (CheckCombo == 2 && Timer > 1) 
 				{
 					CheckCombo = -1;
 					RunTimer = false;
@@ -116,7 +116,7 @@ public class NearPoint : MonoBehaviour {
 				else 
 				{
 					CheckCombo = 2;
-					TimerInt = TimerValue;
+					Timer = TimerValue;
 					RunTimer = true;
 					GUITEXTEFFECT.Combo = 0;
 				}
@@ -128,7 +128,7 @@ public class NearPoint : MonoBehaviour {
 		}
 			else if(RCCCarControllerV2.SpeedStatic > 130 && RCCCarControllerV2.SpeedStatic <= 160)
 		{
-				if (CheckCombo == 3 && TimerInt > 1) 
+				if (CheckCombo == 3 && Timer > 1) 
 				{
 					CheckCombo = -1;
 					RunTimer = false;
@@ -137,7 +137,7 @@ public class NearPoint : MonoBehaviour {
 				else 
 				{
 					CheckCombo = 3;
-					TimerInt = TimerValue;
+					Timer = TimerValue;
 					RunTimer = true;
 					GUITEXTEFFECT.Combo = 0;
 				}
@@ -149,7 +149,7 @@ public class NearPoint : MonoBehaviour {
 		}
 			else if(RCCCarControllerV2.SpeedStatic > 160)
 			{
-				if (CheckCombo == 4 && TimerInt > 1) 
+				if (CheckCombo == 4 && Timer > 1) 
 				{
 					CheckCombo = -1;
 					RunTimer = false;
@@ -158,7 +158,7 @@ public class NearPoint : MonoBehaviour {
 				else 
 				{
 					CheckCombo = 4;
-					TimerInt = TimerValue;
+					Timer = TimerValue;
 					RunTimer = true;
 					GUITEXTEFFECT.Combo = 0;
 				}

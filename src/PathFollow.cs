@@ -262,8 +262,8 @@ public class PathFollow : MonoBehaviour
                 currentPoint = 1;
             // we follow node by node, we get the distance between
             // the enemy and the node
-            float distanceSqr = Vector3.Distance(path[currentPoint].transform.position, transform.position);
-            if (distanceSqr > 5f)
+            float distance = Vector3.Distance(path[currentPoint].transform.position, transform.position);
+            if (distance > 5f)
             {
                 currentPoint++;
             }
@@ -278,7 +278,7 @@ public class PathFollow : MonoBehaviour
         {
             // we follow node by node, we get the distance between
             // the enemy and the node
-            float distanceSqr = Vector3.Distance(path[currentPoint].transform.position, transform.position);
+            float distance = Vector3.Distance(path[currentPoint].transform.position, transform.position);
             // we start moving to that node using Lerp/Slerp
 
             transform.position = Vector3.MoveTowards(transform.position, path[currentPoint].transform.position, Time.deltaTime * speed);
@@ -318,7 +318,7 @@ public class PathFollow : MonoBehaviour
             }
             // Distance between the enemy and the node is less than reachDist, means that our enemy
             // reached the destenation node so now our new destination is the second node and so on..
-            if (distanceSqr <= reachDist)
+            if (distance <= reachDist)
                 currentPoint++;
             // if we reach the end of our path, start from node 1 all over again.
             if (currentPoint >= path.Length)
